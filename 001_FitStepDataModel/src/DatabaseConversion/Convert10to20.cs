@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using System.Data.Sql;
 using System.Data.SQLite; // SQLite classes
 using System.DirectoryServices;
 using System.DirectoryServices.AccountManagement;
