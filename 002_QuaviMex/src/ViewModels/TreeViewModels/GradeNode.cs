@@ -21,7 +21,7 @@ namespace QuaviMex.ViewModels.TreeViewModels
         {
             mGrade = grade;
             mGrade.PropertyChanged += mGrade_PropertyChanged;
-            mGrade.PeClasses.CollectionChanged += classCollectionChanged;
+            ((INotifyCollectionChanged)mGrade.PeClasses).CollectionChanged += classCollectionChanged;
             // The node opens expanded so its classes are visible right away.
             IsExpanded = true;
 

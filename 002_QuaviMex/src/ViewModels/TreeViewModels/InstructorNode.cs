@@ -32,7 +32,7 @@ namespace QuaviMex.ViewModels.TreeViewModels
             }
             // The handler is attached after the initial nodes are built, so those nodes are never
             // created twice.
-            mInstructor.Grades.CollectionChanged += Grades_CollectionChanged;
+            ((INotifyCollectionChanged)mInstructor.Grades).CollectionChanged += Grades_CollectionChanged;
 
             ICollectionView view = CollectionViewSource.GetDefaultView(mChildren);
             view.SortDescriptions.Clear();

@@ -34,7 +34,7 @@ namespace QuaviMex.ViewModels.TreeViewModels
             {
                 new RosterNode(this, r);
             }
-            mClass.RosterList.CollectionChanged += onStudentsChanged;
+            ((INotifyCollectionChanged)mClass.RosterList).CollectionChanged += onStudentsChanged;
             if (Properties.Settings.Default.SortByFirstName)
                 SortOrder = StudentSortOrderOptions.FirstName;
             else
