@@ -399,7 +399,7 @@ namespace FitStepDataModel.DatabaseConversion
         /// </summary>
         private void changeDuplicatePedometersToNull(SQLiteConnection conn)
         {
-            String sql = "UPDATE Roster SET PedometerId=NULL WHERE RosterId IN (SELECT RosterId FROM Roster JOIN Pedometer ON Roster.PedometerId=Pedometer.PedometerId WHERE Active=1 GROUP BY PeClassId, PedNumber HAVING COUNT(*) > 1)";
+            String sql = "UPDATE Roster SET PedometerId=NULL WHERE RosterId IN (SELECT RosterId FROM (SELECT RosterId, COUNT(*) OVER (PARTITION BY PeClassId, PedNumber) AS Uses FROM Roster JOIN Pedometer ON Roster.PedometerId=Pedometer.PedometerId WHERE Active=1) WHERE Uses > 1)";
             using (SQLiteCommand command = new SQLiteCommand(sql, conn)) {
                 command.ExecuteNonQuery();
             }
