@@ -367,7 +367,7 @@ namespace QuaviMex.Views
 
 				// BUSY means the ID write was taken up. Once it is seen, beacons go to the pending
 				// branch below, which waits for BUSY to clear and then checks the ID.
-				if (pedometer.Status.HasFlag(Pedometer.DataStatus.BUSY))
+				if (pedometer.Status.HasFlag(Pedometer.DataStatus.Busy))
 				{
 					mWaitingForBusy = null;
 				}
@@ -375,7 +375,7 @@ namespace QuaviMex.Views
 
 			else if (pedometer.Equals(mPendingIdChanges))
 			{
-				if (!pedometer.Status.HasFlag(Pedometer.DataStatus.BUSY) && !string.IsNullOrEmpty(pedometer.UserId))
+				if (!pedometer.Status.HasFlag(Pedometer.DataStatus.Busy) && !string.IsNullOrEmpty(pedometer.UserId))
 				{
 					// If the reported ID is not the one asked for, the write is sent again and the
 					// cycle returns to waiting for BUSY.
@@ -527,8 +527,8 @@ namespace QuaviMex.Views
 
 				case nameof(pedometer.ErrorFlags) when pedometer.ErrorFlags != 0:
 					{
-						if (pedometer.ErrorFlags.HasFlag(Pedometer.Error.HARD_IO_ERROR) ||
-							pedometer.ErrorFlags.HasFlag(Pedometer.Error.CHECKSUM_ERROR))
+						if (pedometer.ErrorFlags.HasFlag(Pedometer.Error.Hardware) ||
+							pedometer.ErrorFlags.HasFlag(Pedometer.Error.GetFailure))
 						{
 							// Read errors trigger up to MAX_RETRIES rereads. After that, the
 							// pedometer's events are detached and its beacon is stopped, so it is
@@ -544,7 +544,7 @@ namespace QuaviMex.Views
 								pedometer.StopBeacon();
 							}
 						}
-						if (pedometer.ErrorFlags.HasFlag(Pedometer.Error.ID_CHANGE_FAILED))                                     // Repeat the ID change cycle
+						if (pedometer.ErrorFlags.HasFlag(Pedometer.Error.SetFailure))                                     // Repeat the ID change cycle
 						{
 							// A failed change on the pending pedometer goes back to the waiting
 							// state. One still waiting for BUSY is simply sent the write again.

@@ -175,7 +175,7 @@ namespace GalraRel
             // appear in Status.
             this.Status = (Pedometer.DataStatus)(antData.Payload[3] & (byte)Pedometer.DataStatus.Mask);
             this.ErrorFlags = (Error)(antData.Payload[2] & 0x07); ;
-            this.TagSPM = (byte)(antData.Payload[7] & 0xEF);
+            this.TagSPM = (byte)(antData.Payload[7] == 255 ? 255 : antData.Payload[7] & 0xEF);
             this.FirmwareUpdateCancelled = false;
             // Only the low three bytes (payload 4 to 6, little-endian) form the user id.
             this.userId = BitConverter.ToUInt32(antData.Payload, 4) & 0xFFFFFF;
@@ -586,12 +586,13 @@ namespace GalraRel
 
         public void DownloadDirectory()
         {
-            this.antfsHost.RequestDownload(this.DirectoryHandler);
+            this.antfsHost.RequestDownload(this.DirectoryHandler, 0, 0, true);
         }
 
         private void DirectoryHandler(byte[] data)
         {
             var downloadResponse = new DownloadRequestResponse(data);
+            if (downloadResponse.Response != DownloadRequestResponse.DownloadResponse.RequestOk) return;
             // The first 16 bytes are the download response header, and the directory data follows
             // them.
             this.Directory = new AntFsDirectory(data.Skip(16).ToArray());
@@ -605,13 +606,14 @@ namespace GalraRel
             var entry = this.Directory.DirectoryEntries.FirstOrDefault(kvp => (kvp.Value.FileDataType == 14) && (kvp.Value.FileSubType == 1));
             if (entry.Key > 0)
             {
-                this.antfsHost.RequestDownload(this.OTAFileHandler, entry.Value.FileIndex);
+                this.antfsHost.RequestDownload(this.OTAFileHandler, entry.Value.FileIndex, 0, true);
             }
         }
 
         private void OTAFileHandler(byte[] data)
         {
             var downloadResponse = new DownloadRequestResponse(data);
+            if (downloadResponse.Response != DownloadRequestResponse.DownloadResponse.RequestOk) return;
             // As with the directory, the file body starts after the 16-byte response header.
             this.OtaInfo = new OtaUpdateInformationFile(data.Skip(16).ToArray());
             this.messageHandler(this, "OtaInfo");

@@ -169,7 +169,7 @@ namespace CalreVex.WaspClassLibrary.AntFS
 				switch (((MessageCodes)e.Message[2]))
 				{
 					case MessageCodes.EventRxSearchTimeout:
-					case MessageCodes.EventChannelClosed:
+					case MessageCodes.EventChannelCollision:
 						break;
 					case MessageCodes.EventTransferTxStartEvent:
 						if (State == AntFS.HostState.Transport)
@@ -212,7 +212,7 @@ namespace CalreVex.WaspClassLibrary.AntFS
 								break;
 						}
 						break;
-					case MessageCodes.EventChannelCollision:
+					case MessageCodes.EventChannelClosed:
 						ChannelManager(e.Message);
 						break;
 					case MessageCodes.ChannelInResponseNoError:
@@ -719,7 +719,7 @@ namespace CalreVex.WaspClassLibrary.AntFS
 		{
 			State = HostState.Disconnecting;
 			byte[] buffer = new byte[] { (byte)AntFSID.CommandResponse, (byte)Command.Disconnect, commandType,
-				duration, applicationSpecificDuration};
+				duration, applicationSpecificDuration, 0x00, 0x00, 0x00};
 			_ant.AntMessageQueue.Enqueue(AntDevice.FormatDataMessage(AntMessageID.ANT_CHANNEL_ACKNOWLEDGE,
 				_linkChannel, buffer));
 			// The close command is queued after the disconnect so the link channel closes only

@@ -1,0 +1,8 @@
+namespace CalreVex.WaspClassLibrary
+{
+    public enum ConnectionState
+    {
+        Disconnected,
+        Connected
+    }
+}

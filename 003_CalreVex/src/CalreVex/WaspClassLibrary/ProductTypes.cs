@@ -1,0 +1,9 @@
+namespace CalreVex.WaspClassLibrary
+{
+    public enum ProductTypes
+    {
+        Unknown,
+        HUB4,
+        HUB4SA
+    }
+}
