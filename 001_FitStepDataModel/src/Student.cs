@@ -223,6 +223,27 @@ namespace FitStepDataModel
             return true;
         }
 
+        /// <summary>
+        /// Gives the student another id, such as the one the sync server knows it by: the row and
+        /// the Roster rows that name it are rewritten with Modified = 1, and the cache entry moves
+        /// to the new id. Loaded rosters hold this object, so they follow.
+        /// </summary>
+        internal void updateStudentId(Guid newId)
+        {
+            foreach (string table in new[] { "Student", "Roster" })
+            {
+                using (SQLiteCommand comm = new SQLiteCommand("UPDATE " + table + " SET StudentId = @newId, Modified = 1 WHERE StudentId = @studentId", mConnection))
+                {
+                    comm.Parameters.Add("@newId", DbType.Guid).Value = newId;
+                    comm.Parameters.Add("@studentId", DbType.Guid).Value = mStudentId;
+                    comm.ExecuteNonQuery();
+                }
+            }
+            sCache.Remove(mStudentId);
+            mStudentId = newId;
+            sCache[mStudentId] = this;
+        }
+
         public override bool Equals(object obj)
         {
             Student student = obj as Student;
