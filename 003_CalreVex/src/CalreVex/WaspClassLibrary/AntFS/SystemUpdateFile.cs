@@ -74,6 +74,10 @@ namespace CalreVex.WaspClassLibrary.AntFS
                 return false;
             }
             var flash = new byte[platform.FlashSize];
+            for (int i = 0; i < flash.Length; i++)
+            {
+                flash[i] = 0xFF;
+            }
             long lowest = flash.Length, highest = -1;
             uint baseAddress = 0;
             foreach (var text in File.ReadLines(path))
