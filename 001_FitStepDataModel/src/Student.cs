@@ -224,20 +224,29 @@ namespace FitStepDataModel
         }
 
         /// <summary>
-        /// Gives the student another id, such as the one the sync server knows it by: the row and
-        /// the Roster rows that name it are rewritten with Modified = 1, and the cache entry moves
-        /// to the new id. Loaded rosters hold this object, so they follow.
+        /// Gives the student another id, such as the one the sync server knows it by. The row is
+        /// copied under the new id with Modified = 1, the Roster rows that name it move to the copy
+        /// (also Modified) and the old row is deleted, in this order for the foreign keys. The
+        /// cache entry moves to the new id; loaded rosters hold this object, so they follow.
         /// </summary>
         internal void updateStudentId(Guid newId)
         {
-            foreach (string table in new[] { "Student", "Roster" })
+            using (SQLiteTransaction transaction = mConnection.BeginTransaction())
             {
-                using (SQLiteCommand comm = new SQLiteCommand("UPDATE " + table + " SET StudentId = @newId, Modified = 1 WHERE StudentId = @studentId", mConnection))
+                foreach (string sql in new[] {
+                    "INSERT INTO Student (StudentId, FirstName, LastName, Gender, StudentNumber, ReportLangId, Modified) " +
+                        "SELECT @newId, FirstName, LastName, Gender, StudentNumber, ReportLangId, 1 FROM Student WHERE StudentId = @studentId",
+                    "UPDATE Roster SET StudentId = @newId, Modified = 1 WHERE StudentId = @studentId",
+                    "DELETE FROM Student WHERE StudentId = @studentId" })
                 {
-                    comm.Parameters.Add("@newId", DbType.Guid).Value = newId;
-                    comm.Parameters.Add("@studentId", DbType.Guid).Value = mStudentId;
-                    comm.ExecuteNonQuery();
+                    using (SQLiteCommand comm = new SQLiteCommand(sql, mConnection, transaction))
+                    {
+                        comm.Parameters.Add("@newId", DbType.Guid).Value = newId;
+                        comm.Parameters.Add("@studentId", DbType.Guid).Value = mStudentId;
+                        comm.ExecuteNonQuery();
+                    }
                 }
+                transaction.Commit();
             }
             sCache.Remove(mStudentId);
             mStudentId = newId;
