@@ -54,16 +54,16 @@ namespace QuaviMex.DatabaseConversion
 
             switch (result)
             {
-                case DBContext.OpenDatabaseResult.DatabaseNotFound:
+                case DBContext.OpenDatabaseResult.NotFound:
 
                     radioFindExisting.IsChecked = true;
                    
                     lblInstructions.Text = "The database was not found. Please choose whether you would like to specify an existing database or create a new database.";
                     break;
-                case DBContext.OpenDatabaseResult.Beta19Database:
+                case DBContext.OpenDatabaseResult.OldVersion:
                     lblInstructions.Text = "The currently selected database is from an older version of this program. Please specify whether you would like to convert this database to the new format, create a new database, or select another database to use.";
                     break;
-                case DBContext.OpenDatabaseResult.UnknownVersion:
+                case DBContext.OpenDatabaseResult.NewVersion:
                     radioFindExisting.IsChecked = true;
                     lblInstructions.Text = "The currently selected database is from a newer version of this program. Please choose whether you would like to specify an existing database or create a new database.";
                     break;
@@ -72,7 +72,7 @@ namespace QuaviMex.DatabaseConversion
 
         private void btnOK_Click(object sender, RoutedEventArgs e)
         {
-            DBContext.OpenDatabaseResult result = DBContext.OpenDatabaseResult.NoError;
+            DBContext.OpenDatabaseResult result = DBContext.OpenDatabaseResult.Success;
 
             if (radioOpenExisting.IsChecked == true)
             {
@@ -97,7 +97,7 @@ namespace QuaviMex.DatabaseConversion
                 {
                     // With no row selected, the dialog stays open and shows the not-found message
                     // with "find existing" checked.
-                    result = DBContext.OpenDatabaseResult.DatabaseNotFound;
+                    result = DBContext.OpenDatabaseResult.NotFound;
                 }
 
             }
@@ -111,7 +111,7 @@ namespace QuaviMex.DatabaseConversion
             }
             // Any other result keeps the dialog open and updates its message to match the new
             // result.
-            if (result == DBContext.OpenDatabaseResult.NoError)
+            if (result == DBContext.OpenDatabaseResult.Success)
             {
                 this.Close();
             }
@@ -148,12 +148,12 @@ namespace QuaviMex.DatabaseConversion
                 dlg.Owner = this;
                 dlg.ShowDialog();
 
-                DBContext.OpenDatabaseResult result = DBContext.OpenDatabaseResult.DatabaseNotFound;
+                DBContext.OpenDatabaseResult result = DBContext.OpenDatabaseResult.NotFound;
 
                 if (dlg.DialogResult == true)
                 {
                     result = dbContext.openDatabase(filename);
-                    if (result == DBContext.OpenDatabaseResult.NoError)
+                    if (result == DBContext.OpenDatabaseResult.Success)
                     {
                         this.DialogResult = true;
                         this.Close();
@@ -165,7 +165,7 @@ namespace QuaviMex.DatabaseConversion
             }
             else
             {
-                return DBContext.OpenDatabaseResult.DatabaseNotFound;
+                return DBContext.OpenDatabaseResult.NotFound;
             }
         }
 
@@ -217,7 +217,7 @@ namespace QuaviMex.DatabaseConversion
                     catch (Exception )
                     {
                         Logger.warn("Unable to delete existing file");
-                        return DBContext.OpenDatabaseResult.DatabaseNotFound;
+                        return DBContext.OpenDatabaseResult.NotFound;
                     }
                 }
 

@@ -50,13 +50,13 @@ namespace QuaviMex.DatabaseConversion
                 case ConversionErrorCode.Success:
                     finished("Conversion Completed Successfully.");
                     break;
-                case ConversionErrorCode.FileNotFound:
+                case ConversionErrorCode.FileDoesNotExist:
                     finished("Unable to find file.");
                     break;
-                case ConversionErrorCode.DatabaseConnectionFailed:
+                case ConversionErrorCode.UnableToOpenFile:
                     finished("Unable to open file. Is it open somewhere else?");
                     break;
-                case ConversionErrorCode.ConversionFailed:
+                case ConversionErrorCode.Fail:
                     finished("Conversion failed.");
                     break;
             }

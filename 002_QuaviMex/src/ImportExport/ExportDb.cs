@@ -4,7 +4,6 @@ using System.IO;
 using FitStepDataModel;
 using OfficeOpenXml;
 using System.Data.SQLite;
-using QuaviMex.Data;
 using System.Windows.Input;
 using QuaviMex.Views;
 using System.Threading;

@@ -241,7 +241,7 @@ namespace QuaviMex.ImportExport
                     // Default values
                     student.mFirstName = string.Empty;
                     student.mLastName = string.Empty;
-                    student.mGender = GenderType.Unspecified;
+                    student.mGender = GenderType.NA;
                     student.mStudentNumber = string.Empty;
                     student.mExcelRow = currentRow;
 

@@ -1,6 +1,5 @@
 using Telerik.Reporting;
 using Telerik.Reporting.Drawing;
-using FitstepDataModel;
 
 namespace QuaviMex.Reports
 {

@@ -295,7 +295,7 @@ namespace QuaviMex.ViewModels
         /// </summary>
         protected override void RemoveItem(int index)
         {
-            DataContext context = ((App)Application.Current).DBContext;
+            DBContext context = ((App)Application.Current).DBContext;
 
             if (context.deleteWorkout(this[index].WorkoutId))
             {

@@ -80,7 +80,7 @@ namespace QuaviMex.Views
 		    {
 		        // An empty natural sort string is passed as the third key; the name fields start
 		        // as placeholders for the teacher to overwrite.
-		        var student = dbContext.createStudent("New", "Student", new NaturalSortString(""), GenderType.Unknown);
+		        var student = dbContext.createStudent("New", "Student", new NaturalSortString(""), GenderType.NA);
 		        var roster = peClass.addStudent(student);
 		        roster.Pedometer = findNextUnusedPedometer(peClass);
                 model.SelectedRoster = roster;

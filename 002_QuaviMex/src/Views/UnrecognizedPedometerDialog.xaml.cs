@@ -92,7 +92,7 @@ namespace QuaviMex.Views
 
                         // A typed name always creates a new student, even if that name is already
                         // on the roster.
-                        var student = ((App)Application.Current).DBContext.createStudent( first, last, new NaturalSortString( "" ), GenderType.UNREPORTED );
+                        var student = ((App)Application.Current).DBContext.createStudent( first, last, new NaturalSortString( "" ), GenderType.NA );
                         var roster = mModel.SelectedClass.addStudent( student );
                         try
                         {
