@@ -26,7 +26,7 @@ namespace QuaviMex.ImportExport
             // The notice appears before the database connection opens and before a file is chosen.
             showExcelExportMessage();
             bool retValue = true;
-            using (SQLiteConnection conn = ((App)(Application.Current)).DBContext.getConnection())
+            SQLiteConnection conn = ((App)(Application.Current)).DBContext.getConnection(); // shared with the whole program: not disposed here
             {
                 FileInfo spreadsheetFile = openFile();
                 if (spreadsheetFile == null)
@@ -70,10 +70,10 @@ namespace QuaviMex.ImportExport
 
             String currentDir = Settings.Default.LastImportDirectory;
 
-            // Falls back to the database setting when the remembered folder no longer exists.
+            // Falls back to the database file's folder when the remembered folder no longer exists.
             if (!Directory.Exists(currentDir))
             {
-                currentDir = Settings.Default.Database;
+                currentDir = Path.GetDirectoryName(Settings.Default.Database);
             }
 
             saveFile.InitialDirectory = currentDir;

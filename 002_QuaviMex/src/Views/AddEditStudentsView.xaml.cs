@@ -423,9 +423,9 @@ namespace QuaviMex.Views
 					return;
 				Pedometer ped =
 					((App)Application.Current).DBContext.findPedometerWithUserId(pedNumber);
-				// An unknown number is created on the fly only within 1 to 199998; outside that
+				// An unknown number is created on the fly only within 1 to 199999; outside that
 				// range the selection becomes null.
-				if (null == ped && pedNumber > 0 && pedNumber < 199999)
+				if (null == ped && pedNumber > 0 && pedNumber <= 199999)
 				{
 					ped = ((App)Application.Current).DBContext.createPedometer(pedNumber, -1);
 				}
