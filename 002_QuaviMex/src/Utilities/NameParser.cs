@@ -135,9 +135,10 @@ namespace QuaviMex.Utilities
                 //$maiden included on last name
                 for (int i = 0; i <= indexOfComma; i++)
                 {
-                    // The trailing space left after the loop is not trimmed from last.
                     last = last + split[i].Replace(",", "").Trim() + " ";
                 }
+
+                last = last.Trim();
 
                 for (int i = indexOfComma + 1; i < split.Count; i++)
                 {
