@@ -66,6 +66,7 @@ namespace QuaviMex.PedometerReader
         private void mWasps_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             Trace.WriteLine("mWasps_CollectionChanged: " + e.Action);
+            WaspsChanged?.Invoke(this, e);
 
             switch (e.Action)
             {
@@ -117,24 +118,24 @@ namespace QuaviMex.PedometerReader
                     // disconnect from WASP
                     mPedometers.DisconnectFromWasp(oldWasp);
 
-                    // decrement active wasp count
+                    // recount the connected wasps
                     if (oldWasp.Version().CompareTo(oldWasp.RequiredVersion()) >= 0 &&
                         NumWasps > 0)
                     {
-                        NumWasps--;
+                        NumWasps = mPedometers.GetWaspsWithConfiguration().Count;
                         OnPropertyChanged("NumWasps");
                     }
                     break;
             }
         }
         /// <summary>
-        /// Raised by the pedometer collection. Each event adds one to the count, with no upper
-        /// bound.
+        /// Raised by the pedometer collection each time it connects a base station. The count is
+        /// that of the connected base stations, so a base station connected again is not counted
+        /// twice.
         /// </summary>
         void OnWaspInitialized(object sender, EventArgs e)
         {
-            // increment active wasp count
-            NumWasps++;
+            NumWasps = mPedometers.GetWaspsWithConfiguration().Count;
             OnPropertyChanged("NumWasps");
         }
 

@@ -13,8 +13,10 @@ namespace QuaviMex.Views
     /// </summary>
     public partial class UnrecognizedPedometerDialog : Window
     {
-        public class PedometerDataModel
+        public class PedometerDataModel : System.ComponentModel.INotifyPropertyChanged
         {
+            public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
             private Instructor mSelectedInstructor;
             private Grade mSelectedGrade;
             private PeClass mSelectedClass;
@@ -33,12 +35,14 @@ namespace QuaviMex.Views
             }
 
             public System.Collections.ObjectModel.ReadOnlyObservableCollection<Instructor> Instructors { get { return ((App)Application.Current).DBContext.Instructors; } }
-            public Instructor SelectedInstructor { get { return mSelectedInstructor; } set { mSelectedInstructor = value; } }
-            public Grade SelectedGrade { get { return mSelectedGrade; } set { mSelectedGrade = value; } }
-            public PeClass SelectedClass { get { return mSelectedClass; } set { mSelectedClass = value; } }
-            public Roster SelectedRoster { get { return mSelectedRoster; } set { mSelectedRoster = value; } }
+            public Instructor SelectedInstructor { get { return mSelectedInstructor; } set { mSelectedInstructor = value; changed( "SelectedInstructor" ); } }
+            public Grade SelectedGrade { get { return mSelectedGrade; } set { mSelectedGrade = value; changed( "SelectedGrade" ); } }
+            public PeClass SelectedClass { get { return mSelectedClass; } set { mSelectedClass = value; changed( "SelectedClass" ); } }
+            public Roster SelectedRoster { get { return mSelectedRoster; } set { mSelectedRoster = value; changed( "SelectedRoster" ); } }
             public Int64 UserID { get { return mUserId; } }
             public Int64 DeviceID { get { return mDeviceId; } }
+
+            private void changed( string propertyName ) { PropertyChanged?.Invoke( this, new System.ComponentModel.PropertyChangedEventArgs( propertyName ) ); }
         }
 
         private PedometerDataModel mModel;
