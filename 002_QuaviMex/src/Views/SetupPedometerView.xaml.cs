@@ -244,10 +244,12 @@ namespace QuaviMex.Views
 								long oldnumber = mModel.NewNumber;
 								// The next number goes through the text box, so binding and
 								// validation run on it. The call is marshalled because this
-								// handler may run off the UI thread.
+								// handler may run off the UI thread. The binding updates its
+								// source on lost focus, so the update is asked for here.
 								Dispatcher.Invoke(() =>
 								{
 									txtNewNumber.Text = (oldnumber + 1).ToString();
+									txtNewNumber.GetBindingExpression(TextBox.TextProperty).UpdateSource();
 								});
 							}
 							else
