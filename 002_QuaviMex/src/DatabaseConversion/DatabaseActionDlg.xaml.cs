@@ -34,6 +34,7 @@ namespace QuaviMex.DatabaseConversion
         public DatabaseActionDlg(DBContext.OpenDatabaseResult result, String filename)
         {
             InitializeComponent();
+            rgvDatabases.ItemsSource = new DatabaseListViewModel().Databases;
             mFilename = filename;
             this.mCurrentResult = result;
             selectContent(result, filename);
