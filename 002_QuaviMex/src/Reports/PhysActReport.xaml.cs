@@ -36,6 +36,8 @@ namespace QuaviMex.Reports
         private void reloadData(ISelectionModel selectionModel, DateTime startDate, DateTime endDate) {
             physActDataList = PhysActDataList.FetchPhysActByDate(startDate, endDate, selectionModel);
             this.rgvPhysAct.ItemsSource = physActDataList;
+            this.dpStartDate.SelectedDate = startDate;
+            this.dpEndDate.SelectedDate = endDate;
         }
 
         /// <summary>
@@ -64,8 +66,7 @@ namespace QuaviMex.Reports
 
             //get the dates from the picker
             DateTime startDate = this.dpStartDate.SelectedDate ?? DateTime.Now;
-            // An empty picker falls back to today, so the printed range may differ from the range
-            // that was used to fetch the data.
+            // The pickers hold the range of the last fetch; an empty one falls back to today.
             DateTime endDate = this.dpEndDate.SelectedDate ?? DateTime.Now;
 
             //Show the print preview

@@ -563,7 +563,7 @@ namespace QuaviMex.Reports
             this.tbDateRange.Style.Font.Name = "Arial Narrow";
             this.tbDateRange.Style.Font.Size = Telerik.Reporting.Drawing.Unit.Point(9D);
             this.tbDateRange.Style.VerticalAlign = Telerik.Reporting.Drawing.VerticalAlign.Middle;
-            this.tbDateRange.Value = "From {Parameters.StartDate.Value} to {Parameters.EndDate.Label}";
+            this.tbDateRange.Value = "From {Parameters.StartDate.Value} to {Parameters.EndDate.Value}";
             //
             // reportHeaderSection1
             //

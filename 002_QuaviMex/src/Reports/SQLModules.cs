@@ -288,7 +288,7 @@ namespace QuaviMex.Reports
       if(classList.Count > 0)
       {
         StringBuilder sb = new StringBuilder();
-        sb.Append("(PeClass.ClassId IN (");
+        sb.Append("(PeClass.PeClassId IN (");
         foreach(PeClass c in classList)
         {
           string paramName = "@peclass" + paramCount.ToString();

@@ -567,9 +567,10 @@ namespace QuaviMex.Reports
                     summaryTimeClause = "ReadDay AS StartDate";
                     break;
                 case SummaryTimeRange.Weekly:
-                    // Steps back 7 days, then forward to the next Sunday. For example, a Wednesday
-                    // maps to the Sunday three days before it.
-                    summaryTimeClause = "Date(ReadDay, '-7 days', 'weekday 0') AS StartDate";
+                    // Steps back 6 days, then forward to the next Sunday (or stays on one). For
+                    // example, a Wednesday maps to the Sunday three days before it, and a Sunday to
+                    // itself.
+                    summaryTimeClause = "Date(ReadDay, '-6 days', 'weekday 0') AS StartDate";
                     break;
                 case SummaryTimeRange.Monthly:
                     summaryTimeClause = "Date(ReadDay, 'start of month') AS StartDate";

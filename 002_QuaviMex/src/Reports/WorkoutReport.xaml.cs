@@ -34,6 +34,8 @@ namespace QuaviMex.Reports
             // The fetch returns a new list object, so ItemsSource must be rebound. The grid would
             // otherwise keep showing the previous list.
             this.rgvWorkouts.ItemsSource = this.workouts;
+            this.dpStartDate.SelectedDate = startDate;
+            this.dpEndDate.SelectedDate = endDate;
         }
                
         public bool canPrint()
@@ -266,18 +268,17 @@ namespace QuaviMex.Reports
             }
 
             // % MVPA, like Steps Per Minute, has no student sum item, only averages. The
-            // group-level *SumPctMvpa items go with the column. The instructor item's key is
-            // tbPctMvpaInstructorSumPctMvpa and must be kept exactly as named in the layout.
+            // group-level *SumPctMvpa items go with the column.
             if (!this.rgvWorkouts.Columns["PctMVPA"].IsVisible)
             {
                 report1.Items["studentGroupHeaderSection"].Items["tbPctMvpaHeader"].Visible = false;
                 report1.Items["Detail"].Items["tbPctMvpaDetail"].Visible = false;
                 report1.Items["studentGroupFooterSection"].Items["tbPctMvpaStudentAvg"].Visible = false;
-                report1.Items["peClassGroupFooterSection"].Items["tbPeClassSumPctMvpa"].Visible = false;
+                report1.Items["peClassGroupFooterSection"].Items["tbClassSumPctMvpa"].Visible = false;
                 report1.Items["peClassGroupFooterSection"].Items["tbPctMvpaPeClassAvg"].Visible = false;
                 report1.Items["gradeGroupFooterSection"].Items["tbGradeSumPctMvpa"].Visible = false;
                 report1.Items["gradeGroupFooterSection"].Items["tbPctMvpaGradeAvg"].Visible = false;
-                report1.Items["instructorGroupFooterSection"].Items["tbPctMvpaInstructorSumPctMvpa"].Visible = false;
+                report1.Items["instructorGroupFooterSection"].Items["tbInstructorSumPctMvpa"].Visible = false;
                 report1.Items["instructorGroupFooterSection"].Items["tbPctMvpaInstructorAvg"].Visible = false;        
             }
 

@@ -174,7 +174,7 @@ namespace QuaviMex.Reports
             mFirstName = (string)reader["FirstName"];
             mLastName = (string)reader["LastName"];
             mStudentId = new Guid((byte[])reader["StudentId"]);
-            mStudentNo = new NaturalSortString((string)reader["StudentNumber"]);
+            mStudentNo = new NaturalSortString(reader["StudentNumber"] as string ?? "");
             // SQLite returns integer aggregates as 64-bit values, so they are unboxed as long
             // before narrowing to int. A SUM over no non-null values comes back as DBNull and the
             // cast fails.

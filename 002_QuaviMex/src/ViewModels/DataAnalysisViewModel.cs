@@ -313,8 +313,8 @@ namespace QuaviMex.ViewModels
             {
                 WorkoutId = new Guid((byte[])reader["WorkoutId"]);
                 StudentId = new Guid((byte[])reader["StudentId"]);
-                PeClassName = (string)reader["Name"];
-                ClassId = new Guid((byte[])reader["ClassId"]);
+                PeClassName = (string)reader["PeClassName"];
+                ClassId = new Guid((byte[])reader["PeClassId"]);
                 Steps = (int)reader["Steps"];
                 MVPA = (int)reader["MVPA"];
                 Spm = (int)reader["SPM"];
@@ -646,7 +646,7 @@ namespace QuaviMex.ViewModels
         private SQLiteCommand generateSql()
         {
             DBContext context = ((App)Application.Current).DBContext;
-            StringBuilder sql = new StringBuilder("SELECT Workout.*, Student.FirstName, Student.LastName, PeClass.PeClassId, PeClass.PeClassName, Grade.GradeName,Instructor.InstructorName FROM Workout JOIN Student ON Workout.StudentId=Student.StudentID JOIN Roster ON Roster.StudentId=Student.StudentId JOIN PeClass ON PeClass.ClassId=Roster.ClassId JOIN Grade ON Grade.GradeId = PeClass.GradeId JOIN Instructor ON Instructor.InstructorId=Grade.InstructorId WHERE ");
+            StringBuilder sql = new StringBuilder("SELECT Workout.*, Student.FirstName, Student.LastName, PeClass.PeClassId, PeClass.PeClassName, Grade.GradeName,Instructor.InstructorName FROM Workout JOIN Roster ON Roster.RosterId=Workout.RosterId JOIN Student ON Student.StudentId=Roster.StudentId JOIN PeClass ON PeClass.PeClassId=Roster.PeClassId JOIN Grade ON Grade.GradeId = PeClass.GradeId JOIN Instructor ON Instructor.InstructorId=Grade.InstructorId WHERE ");
             List<SQLiteParameter> parameters = new List<SQLiteParameter>();
             sql.Append(SqlModules.BuildSelectionClause2(((App)Application.Current).SelectionModel, parameters));
 
@@ -654,7 +654,7 @@ namespace QuaviMex.ViewModels
             sql.Append(" AND Workout.ReadTime > @startDate");
             sql.Append(" AND Workout.ReadTime < @endDate");
 
-            sql.Append(" ORDER BY Instructor.Name, Grade.GradeName, PeClass.Name, Student.FirstName, Student.LastName, Student.StudentId, Workout.ReadTime");
+            sql.Append(" ORDER BY Instructor.InstructorName, Grade.GradeName, PeClass.PeClassName, Student.FirstName, Student.LastName, Student.StudentId, Workout.ReadTime");
 
             SQLiteCommand command = new SQLiteCommand(sql.ToString(), context.getConnection());
             command.Parameters.AddRange(parameters.ToArray());
