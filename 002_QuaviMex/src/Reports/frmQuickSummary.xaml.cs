@@ -15,6 +15,172 @@ using QuaviMex.ViewModels;
 
 namespace QuaviMex.Reports
 {
+    /// <summary>
+    /// Quick summary tab: steps, activity time and MVPA of the selection over the host's date
+    /// range, per student, class, grade or instructor, as totals or as day-weighted averages.
+    /// </summary>
+    public partial class frmQuickSummary : System.Windows.Controls.TabItem, IReportSelectionListener
+    {
+        /// <summary>
+        /// Null when nothing is selected, as FetchQuickSumByDate returns it.
+        /// </summary>
+        private QuickSumDataList quickSumList = new QuickSumDataList();
+        private ISelectionModel selectionModel;
+        private DateTime startDate = DateTime.Today;
+        private DateTime endDate = DateTime.Today;
+
+        /// <summary>
+        /// Each grid column and the layout items (header, detail, report footer) printed under it.
+        /// </summary>
+        private static readonly string[][] columnItems =
+        {
+            new[] { "Instructor", "tbInstructorHeader", "tbInstructorNameDetail", "tbInstructorSumHolder" },
+            new[] { "Grade", "tbGradeHeader", "tbGradeNameDetail", "tbGradeSumHolder" },
+            new[] { "PeClass", "tbPeClassHeader", "tbPeClassNameDetail", "tbPeClassSumHolder" },
+            new[] { "Student", "tbStudentHeader", "tbStudentDetail", "tbStudentSumHolder" },
+            new[] { "StudentNo", "tbStudentNoHeader", "tbStudentNoDetail", "tbStudentNoSumHolder" },
+            new[] { "Days", "tbWorkoutsHeader", "tbWorkoutsDetail", "tbWorkoutsReportSum" },
+            new[] { "Steps", "tbTotStepsHeader", "tbTotStepsDetail", "tbStepsReportSum" },
+            new[] { "AvgSteps", "tbAvgStepsHeader", "tbAvgSteps", "tbStepsReportAvg" },
+            new[] { "ActiveTime", "tbTotActiveTimeHeader", "tbTotActiveTimeDetail", "tbActiveTimeReportSum" },
+            new[] { "AvgActiveTime", "tbAvgActiveTimeHeader", "tbAvgActiveTimeDetail", "tbActiveTimeReportAvg" },
+            new[] { "MVPA", "tbTotMvpaHeader", "tbTotMvpaDetail", "tbMvpaReportSum" },
+            new[] { "AvgMVPA", "tbAvgMvpaHeader", "tbAvgMvpaDetail", "tbMvpaReportAvg" },
+        };
+
+        public frmQuickSummary()
+        {
+            InitializeComponent();
+            rgvQuickSum.ItemsSource = quickSumList;
+            cbLevel.ItemsSource = Enum.GetValues(typeof(QuickSummaryLevel));
+            cbType.ItemsSource = Enum.GetValues(typeof(QuickSummaryType));
+            cbType.SelectedItem = QuickSummaryType.Subtotal;
+            cbLevel.SelectedItem = QuickSummaryLevel.Student;
+        }
+
+        private void reloadData()
+        {
+            if (selectionModel == null)
+            {
+                return;
+            }
+            quickSumList = QuickSumDataList.FetchQuickSumByDate(startDate, endDate, selectionModel, (QuickSummaryLevel)cbLevel.SelectedItem);
+            rgvQuickSum.ItemsSource = quickSumList;
+        }
+
+        /// <summary>
+        /// Above the student level the student columns, and above the class level the class
+        /// column, stand for no one row, so they are hidden. The rows are grouped by the level
+        /// above theirs (QuickSummaryLevel runs from student up to instructor), whose footers give
+        /// its totals or its day-weighted averages.
+        /// </summary>
+        private void showColumns()
+        {
+            if (cbLevel.SelectedItem == null || cbType.SelectedItem == null)
+            {
+                return;
+            }
+            QuickSummaryLevel level = (QuickSummaryLevel)cbLevel.SelectedItem;
+            bool average = (QuickSummaryType)cbType.SelectedItem == QuickSummaryType.Average;
+            rgvQuickSum.Columns["Student"].IsVisible = level == QuickSummaryLevel.Student;
+            rgvQuickSum.Columns["StudentNo"].IsVisible = level == QuickSummaryLevel.Student;
+            rgvQuickSum.Columns["PeClass"].IsVisible = level <= QuickSummaryLevel.PeClass;
+            rgvQuickSum.Columns["Grade"].IsVisible = level <= QuickSummaryLevel.Grade;
+            foreach (string column in new[] { "Steps", "ActiveTime", "MVPA" })
+            {
+                rgvQuickSum.Columns[column].IsVisible = !average;
+                rgvQuickSum.Columns["Avg" + column].IsVisible = average;
+            }
+            rgvQuickSum.GroupDescriptors.Clear();
+            if (level != QuickSummaryLevel.Instructor)
+            {
+                // The names of PeClass, Grade and Instructor are also QuickSumData's properties.
+                rgvQuickSum.GroupDescriptors.Add(new GroupDescriptor { Member = (level + 1).ToString() });
+            }
+        }
+
+        private void cbLevel_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        {
+            // Handled, so that it does not reach the host's TabControl as a change of tab.
+            e.Handled = true;
+            showColumns();
+            reloadData();
+        }
+
+        private void cbType_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        {
+            e.Handled = true;
+            showColumns();
+        }
+
+        public void selectionChanged(ISelectionModel selectionModel, DateTime startDate, DateTime endDate)
+        {
+            this.selectionModel = selectionModel;
+            this.startDate = startDate;
+            this.endDate = endDate;
+            reloadData();
+        }
+
+        public void datesChanged(DateTime startDate, DateTime endDate)
+        {
+            this.selectionModel = ((App)Application.Current).SelectionModel;
+            this.startDate = startDate;
+            this.endDate = endDate;
+            reloadData();
+        }
+
+        public bool canPrint()
+        {
+            return quickSumList != null && quickSumList.Count > 0;
+        }
+
+        /// <summary>
+        /// Prints the grid's rows, in its order, with the layout's columns of the hidden grid
+        /// columns hidden too.
+        /// </summary>
+        public void print()
+        {
+            if (!canPrint())
+            {
+                MessageBox.Show("Please select some students to display.", "No Data Selected!", MessageBoxButton.OK);
+                return;
+            }
+
+            Telerik.Reporting.ObjectDataSource objectDataSource = new Telerik.Reporting.ObjectDataSource();
+            objectDataSource.DataSource = rgvQuickSum.Items;
+            Telerik.Reporting.Report report = new QuickSumLayout();
+            report.DataSource = objectDataSource;
+            report.ReportParameters["StartDate"].Value = startDate.ToString("d");
+            report.ReportParameters["EndDate"].Value = endDate.ToString("d");
+
+            foreach (string[] items in columnItems)
+            {
+                if (!rgvQuickSum.Columns[items[0]].IsVisible)
+                {
+                    report.Items["reportTitleHeaders"].Items[items[1]].Visible = false;
+                    report.Items["detail"].Items[items[2]].Visible = false;
+                    report.Items["reportFooterSection1"].Items[items[3]].Visible = false;
+                }
+            }
+
+            Telerik.Reporting.InstanceReportSource instanceReportSource = new Telerik.Reporting.InstanceReportSource();
+            instanceReportSource.ReportDocument = report;
+            ReportViewer viewer = new ReportViewer(instanceReportSource);
+            viewer.Owner = Window.GetWindow(this);
+            viewer.ShowDialog();
+        }
+
+        public bool canExport()
+        {
+            return canPrint();
+        }
+
+        public void export()
+        {
+            ImportExport.ExportDataGridToExcel.ExportGridToXlsx(rgvQuickSum, "Quick Summary Export " + DateTime.Now.ToString("MM-dd-yy"));
+        }
+    }
+
     public class QuickSumData
     {
         private QuickSummaryLevel mSummaryLevel;
@@ -175,6 +341,7 @@ namespace QuaviMex.Reports
             mLastName = (string)reader["LastName"];
             mStudentId = new Guid((byte[])reader["StudentId"]);
             mStudentNo = new NaturalSortString(reader["StudentNumber"] as string ?? "");
+            mStudent = mFirstName + " " + mLastName;
             // SQLite returns integer aggregates as 64-bit values, so they are unboxed as long
             // before narrowing to int. A SUM over no non-null values comes back as DBNull and the
             // cast fails.
