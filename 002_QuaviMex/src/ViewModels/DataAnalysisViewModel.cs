@@ -646,7 +646,7 @@ namespace QuaviMex.ViewModels
         private SQLiteCommand generateSql()
         {
             DBContext context = ((App)Application.Current).DBContext;
-            StringBuilder sql = new StringBuilder("SELECT Workout.*, Student.FirstName, Student.LastName, PeClass.PeClassId, PeClass.PeClassName, Grade.GradeName,Instructor.InstructorName FROM Workout JOIN Roster ON Roster.RosterId=Workout.RosterId JOIN Student ON Student.StudentId=Roster.StudentId JOIN PeClass ON PeClass.PeClassId=Roster.PeClassId JOIN Grade ON Grade.GradeId = PeClass.GradeId JOIN Instructor ON Instructor.InstructorId=Grade.InstructorId WHERE ");
+            StringBuilder sql = new StringBuilder("SELECT Workout.*, Student.StudentId, Student.FirstName, Student.LastName, PeClass.PeClassId, PeClass.PeClassName, Grade.GradeName,Instructor.InstructorName FROM Workout JOIN Roster ON Roster.RosterId=Workout.RosterId JOIN Student ON Student.StudentId=Roster.StudentId JOIN PeClass ON PeClass.PeClassId=Roster.PeClassId JOIN Grade ON Grade.GradeId = PeClass.GradeId JOIN Instructor ON Instructor.InstructorId=Grade.InstructorId WHERE ");
             List<SQLiteParameter> parameters = new List<SQLiteParameter>();
             sql.Append(SqlModules.BuildSelectionClause2(((App)Application.Current).SelectionModel, parameters));
 
