@@ -6,6 +6,9 @@ using QuaviMex.PedometerReader;
 using QuaviMex.ViewModels.DataUpload;
 using Xunit;
 
+// The data model keeps static caches of students and pedometers, so tests that open databases run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace QuaviMex.Tests
 {
     /// <summary>
