@@ -9,16 +9,22 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
+using System.Windows.Interop;
 using System.Windows.Media;
 using System.Windows.Threading;
 using FitStepDataModel;
 using QuaviMex.DatabaseConversion;
+using QuaviMex.DatabaseSync;
+using QuaviMex.ImportExport;
 using QuaviMex.Logging;
+using QuaviMex.PedometerReader;
 using QuaviMex.Properties;
 using QuaviMex.Reports;
 using QuaviMex.Utilities;
 using QuaviMex.ViewModels;
+using QuaviMex.ViewModels.DataUpload;
 using QuaviMex.ViewModels.TreeViewModels;
+using QuaviMex.Views;
 using Telerik.Windows.Controls.TreeView;
 
 namespace QuaviMex
@@ -43,6 +49,9 @@ namespace QuaviMex
         private bool mRevertingTab = false;
         private TreeViewNode mDragNode;
         private Point mDragStart;
+        private USBReaderCollection mReaders;
+        private WASPReader mWasps;
+        private UploadModel mUpload;
 
         public MainWindow()
         {
@@ -77,16 +86,32 @@ namespace QuaviMex
             miSortByFirstName.IsChecked = Settings.Default.SortByFirstName;
             buildTree();
 
+            // The readers exist before the tabs, which get them before they load. The base stations are
+            // connected once the window has a handle.
+            mReaders = new USBReaderCollection();
+            mWasps = new WASPReader();
+            mUpload = new UploadModel(mReaders);
+            mUpload.SuccessfulRead += upload_SuccessfulRead;
+            mUpload.ReaderError += upload_ReaderError;
+            mUpload.UnassignedData += upload_UnassignedData;
+            SourceInitialized += (sender, e) => mWasps.connect(new WindowInteropHelper(this).Handle);
+
+            addTab(new AddEditStudentsView());
+            addTab(new SetupPedometerView(), "Pedometer Setup");
             addTab(new WorkoutReport());
             addTab(new WeeklySummaryReport(), "Weekly Summary");
             addTab(new MonthlySummaryReport(), "Monthly Summary");
             addTab(new YearlySummaryReport(), "Yearly Summary");
+            addTab(new ClassRosterReport());
             addTab(new PhysActReport());
+            addTab(new frmQuickSummary());
+            addTab(new DataAnalysisReport());
             tabs.SelectedIndex = 0;
         }
 
         /// <summary>
-        /// Adds a view or report as a tab; a header given here replaces the one its XAML sets.
+        /// Adds a view or report as a tab; a header given here replaces the one its XAML sets. A tab that uses the
+        /// readers gets them here, before it loads.
         /// </summary>
         private void addTab(TabItem tab, string header = null)
         {
@@ -94,7 +119,22 @@ namespace QuaviMex
             {
                 tab.Header = header;
             }
+            IUsesReaders usesReaders = tab as IUsesReaders;
+            if (usesReaders != null)
+            {
+                usesReaders.attachReaders(mReaders, mWasps);
+            }
             tabs.Items.Add(tab);
+        }
+
+        protected override void OnClosed(EventArgs e)
+        {
+            base.OnClosed(e);
+            if (mReaders != null)
+            {
+                mUpload.stop();
+                mReaders.stop();
+            }
         }
 
         #region Database and tree
@@ -457,6 +497,16 @@ namespace QuaviMex
         private void showTab(TabItem oldTab, TabItem newTab)
         {
             ViewChangedEventArgs args = new ViewChangedEventArgs(oldTab as ISelectionChangedListener, newTab as ISelectionChangedListener);
+            // A reader hands its pedometer to every handler, so the upload pauses while a tab that uses the readers
+            // itself is shown.
+            if (newTab is IUsesReaders)
+            {
+                mUpload.stop();
+            }
+            else if (newTab != null)
+            {
+                mUpload.start();
+            }
             if (args.OldView != null)
             {
                 args.OldView.viewChanged(this, args);
@@ -488,6 +538,27 @@ namespace QuaviMex
             {
                 report.datesChanged(StartDate, EndDate);
             }
+        }
+
+        #endregion
+
+        #region Upload
+
+        private void upload_SuccessfulRead(UploadModel sender)
+        {
+            WorkoutWrapper workout = sender.Workouts.Last();
+            tbStatus.Text = String.Format("Read {0} steps for {1}.", workout.Steps, workout.Roster);
+        }
+
+        private void upload_ReaderError(UploadModel sender, USBReader device, Exception error, int deviceId)
+        {
+            tbStatus.Text = deviceId < 0 ? String.Format("The USB reader failed: {0}", error.Message) :
+                String.Format("Pedometer {0} could not be read: {1}", deviceId, error.Message);
+        }
+
+        private void upload_UnassignedData(UploadModel sender, USBPedometer pedometer, PedometerData data)
+        {
+            tbStatus.Text = "A pedometer that no student has was read.";
         }
 
         #endregion
@@ -541,6 +612,78 @@ namespace QuaviMex
         {
             mModel.ShowWorkoutStatus = miShowWorkoutStatus.IsChecked;
             mModel.SortByWorkoutStatus = miShowWorkoutStatus.IsChecked;
+        }
+
+        private void ImportStudents_Click(object sender, RoutedEventArgs e)
+        {
+            string errors;
+            if (ImportStudents.ImportPeClass(mModel, out errors) && !String.IsNullOrEmpty(errors))
+            {
+                MessageBox.Show(this, errors, "Import Students", MessageBoxButton.OK, MessageBoxImage.Warning);
+            }
+        }
+
+        private void ExportDatabase_Click(object sender, RoutedEventArgs e)
+        {
+            ExportDb.FullExportToExcel();
+        }
+
+        /// <summary>
+        /// The dialog may clear the data model's cache, so the tree is built again afterwards.
+        /// </summary>
+        private void Sync_Click(object sender, RoutedEventArgs e)
+        {
+            TabItem current = tabs.SelectedItem as TabItem;
+            ISelectionChangedListener view = current as ISelectionChangedListener;
+            if (view != null && !view.canNavigate(this, new ViewChangedEventArgs(view, null)))
+            {
+                return;
+            }
+            showTab(current, null);
+            SyncToCloudDialog dlg = new SyncToCloudDialog();
+            dlg.Owner = this;
+            dlg.ShowDialog();
+            buildTree();
+            showTab(null, current);
+        }
+
+        private void BaseStationSetup_Click(object sender, RoutedEventArgs e)
+        {
+            WaspSetup dlg = new WaspSetup(mWasps);
+            dlg.Owner = this;
+            dlg.ShowDialog();
+        }
+
+        private void PhysActTitle_Click(object sender, RoutedEventArgs e)
+        {
+            Settings.Default.PhysActTitle = enterText("Physical Activity Report Title", PhysActReport.GetDefaultPaReportTitle(),
+                Settings.Default.PhysActTitle);
+            Settings.Default.Save();
+        }
+
+        private void PhysActText_Click(object sender, RoutedEventArgs e)
+        {
+            Settings.Default.PhysActText = enterText("Physical Activity Report Text", PhysActReport.GetDefaultPaReportIntroParagraph(),
+                Settings.Default.PhysActText);
+            Settings.Default.Save();
+        }
+
+        /// <summary>
+        /// Edits a report text; an empty setting stands for the default text. Returns the setting to keep.
+        /// </summary>
+        private string enterText(string title, string defaultText, string currentText)
+        {
+            EnterTextWindow dlg = new EnterTextWindow(title, defaultText, currentText.Length == 0 ? defaultText : currentText);
+            dlg.Owner = this;
+            dlg.ShowDialog();
+            return dlg.SaveNewText ? dlg.tbEnterText.Text : currentText;
+        }
+
+        private void About_Click(object sender, RoutedEventArgs e)
+        {
+            AboutBox dlg = new AboutBox(mWasps);
+            dlg.Owner = this;
+            dlg.ShowDialog();
         }
 
         /// <summary>

@@ -9,6 +9,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using CalreVex.IO.USB.CP2110;
+using CalreVex.WaspClassLibrary.Programming;
 
 namespace CalreVex.WaspClassLibrary
 {
@@ -115,6 +116,20 @@ namespace CalreVex.WaspClassLibrary
         public void Disconnect()
         {
             this.SetConnection(ConnectionState.Disconnected);
+        }
+
+        /// <summary>
+        /// The firmware bundle last written to the base station.
+        /// </summary>
+        public ManufacturingPackage Firmware { get; private set; }
+
+        /// <summary>
+        /// Keeps the firmware bundle; the base station drops its connection to restart into it.
+        /// </summary>
+        public void UpdateFirmware(ManufacturingPackage package)
+        {
+            this.Firmware = package;
+            this.Disconnect();
         }
 
         /// <summary>

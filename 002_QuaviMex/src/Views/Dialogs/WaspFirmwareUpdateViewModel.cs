@@ -1,4 +1,6 @@
+using System;
 using System.ComponentModel;
+using System.Threading.Tasks;
 using CalreVex.WaspClassLibrary;
 using CalreVex.WaspClassLibrary.Programming;
 using QuaviMex.Logging;
@@ -31,14 +33,25 @@ namespace QuaviMex.Views.Dialogs
         }
 
         /// <summary>
-        /// Writes the bundle's firmware to the base station. The device library reads and checks
-        /// the bundle but has no member that programs a base station, so the update cannot run and
-        /// is reported as failed, leaving the base station as it was.
+        /// Writes the bundle's firmware to the base station, away from the UI thread; the status
+        /// tells the dialog when it has succeeded or failed.
         /// </summary>
         public void startUpdate(ManufacturingPackage package)
         {
-            Logger.warn(string.Format("Firmware update of base station {0} not possible: the device library cannot program a base station", mWasp.Name));
-            UpdateStatus = UpdateStatusEnum.Failed;
+            UpdateStatus = UpdateStatusEnum.Updating;
+            Task.Run(() =>
+            {
+                try
+                {
+                    mWasp.UpdateFirmware(package);
+                    UpdateStatus = UpdateStatusEnum.Succeeded;
+                }
+                catch (Exception e)
+                {
+                    Logger.exception("Firmware update of base station " + mWasp.Name + " failed", e);
+                    UpdateStatus = UpdateStatusEnum.Failed;
+                }
+            });
         }
     }
 }
