@@ -342,7 +342,7 @@ namespace FitStepDataModel
             // &= does not short-circuit, so every grade's remove() runs even after one returns
             // false.
             foreach (Grade grade in new List<Grade>(instructor.Grades))
-                removable &= grade.remove();
+                removable &= instructor.removeGrade(grade);
 
             if (removable)
             {

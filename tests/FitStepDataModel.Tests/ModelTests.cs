@@ -92,8 +92,11 @@ namespace FitStepDataModel.Tests
                 Assert.True(kept.PeClass.removeRoster(fresh));
                 Assert.Equal(new long[] { 1, 1, 1, 1 }, new[] { db.Count("Grade"), db.Count("PeClass"), db.Count("Roster"), db.Count("Student") });
 
+                // A grade still new goes with the instructor, and leaves its list.
+                db.Context.createGrade(instructor, "Grade 5");
                 db.Context.removeInstructor(instructor);
                 Assert.Empty(db.Context.Instructors);
+                Assert.Empty(instructor.Grades);
                 foreach (string table in new[] { "Instructor", "Grade", "PeClass", "Roster" })
                     Assert.Equal("0 of 1", db.Scalar("SELECT SUM(Active) || ' of ' || COUNT(*) FROM " + table));
 
