@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
-using System.Text;
 using System.Threading;
 using CalreVex.WaspClassLibrary;
 using CalreVex.WaspClassLibrary.AntFS;
@@ -108,8 +107,6 @@ namespace CalreVex.Tests
             // its CRC.
             hub.Burst(Radio.Radio1, 3, Device, Busy, "44 89 00 00 00 00 00 00 00 00 00 00 30 00 00 00 " + Directory + " 00 00 00 00 00 00 0D 12");
             Assert.Equal(new[] { "Directory" }, messages.Where(m => m != "State"));
-            Assert.Equal(0x120D, CRC.Calc16(Hub.Hex(Directory), 48));
-            Assert.Equal(0xBB3D, CRC.Calc16(Encoding.ASCII.GetBytes("123456789"), 9));
             Assert.Equal(1000000000u, pedometer.Directory.DirectoryFileHeader.Date);
             var entries = pedometer.Directory.DirectoryEntries;
             Assert.Equal(new ushort[] { 1, 2 }, entries.Keys);

@@ -174,9 +174,10 @@ namespace CalreVex.Tests
             hub.ChannelEvent(Radio.Radio2, stop, MessageCodes.EventTx);
             Assert.Equal(new[] { "0D 5D 04 01 00 7C 05 02 FF FF FF FF FF 00 00" }, hub.Take(Radio.Radio2));
 
-            // Left unanswered, the message times out and frees the channel.
-            Thread.Sleep(3500);
+            // Left unanswered, the message times out and the channel passes to the device waiting for it.
             second.ClearData();
+            Assert.Empty(hub.Take(Radio.Radio2));
+            Assert.True(SpinWait.SpinUntil(() => !hub.Written.IsEmpty, 10000));
             Assert.Equal(new[] { "0D 5D 04 02 00 7C 05 02 FF FF FF FF FF 00 00" }, hub.Take(Radio.Radio2));
         }
 
