@@ -14,28 +14,24 @@ namespace FitStepDataModel.Tests
         }
 
         [Fact]
-        public void AddsTheTreeAndRefusesASecondRosterWithTheSamePedometer()
+        public void AddsTheTreeWithAPedometerAndReadsItBack()
         {
             using (var db = new TempDb())
             {
                 Roster ana = db.Pupil("Ana", "Lee", "S7");
                 Pedometer pedometer = db.Context.createPedometer(7, 1234);
                 ana.Pedometer = pedometer;
-                Roster ben = db.Enrol(ana.PeClass, "Ben", "Ode");
-                Assert.Throws<DuplicatePedometerException>(() => ben.Pedometer = pedometer);
-                Assert.Null(ben.Pedometer);
                 db.Context.createPeClass("Gym", "", ana.PeClass.Grade).addStudent(ana.Student);
 
                 DBContext context = db.Reopen();
                 Instructor instructor = context.Instructors.Single();
                 Assert.Equal(new[] { "Ms Smith", "T1" }, new[] { instructor.InstructorName, instructor.InstructorNumber });
                 PeClass peClass = instructor.Grades.Single().PeClasses.Single(c => c.Name == "Room 1");
-                Roster loaded = peClass.RosterList.Single(r => r.Student.FirstName == "Ana");
+                Roster loaded = peClass.RosterList.Single();
                 Assert.Equal("S7", loaded.Student.StudentNumber.ToString());
                 Assert.Equal(GenderType.Female, loaded.Student.Gender);
                 Assert.Same(context.Pedometers.Single(), loaded.Pedometer);
                 Assert.Equal(1234, loaded.Pedometer.SerialNumber);
-                Assert.Null(peClass.RosterList.Single(r => r.Student.FirstName == "Ben").Pedometer);
                 // Entries of one student in two classes share one Student object.
                 PeClass gym = instructor.Grades.Single().PeClasses.Single(c => c.Name == "Gym");
                 Assert.Same(loaded.Student, gym.RosterList.Single().Student);

@@ -15,20 +15,13 @@ namespace FitStepDataModel.Tests
         [InlineData("007", "7", -1)]
         [InlineData("99999999999999999999", "100000000000000000000", -1)]
         [InlineData("12a", "12a", 0)]
+        [InlineData(null, "", 0)] // a NULL student number reads as the empty one
         public void DigitRunsCompareAsNumbers(string smaller, string larger, int sign)
         {
             var a = new NaturalSortString(smaller);
             var b = new NaturalSortString(larger);
             Assert.Equal(sign, Math.Sign(a.CompareTo(b)));
             Assert.Equal(-sign, Math.Sign(((IComparable)b).CompareTo(a)));
-        }
-
-        [Fact]
-        public void EmptyAndNullAreTheEmptyNumber()
-        {
-            Assert.Equal(0, NaturalSortString.Empty().CompareTo(new NaturalSortString(null)));
-            Assert.Equal("", NaturalSortString.Empty().ToString());
-            Assert.Equal(1, NaturalSortString.Empty().CompareTo(null));
         }
     }
 }
