@@ -83,9 +83,6 @@ namespace Telerik.Windows.Data
     /// </summary>
     public abstract class EnumerableSelectorAggregateFunction : AggregateFunction
     {
-        /// <summary>The member to aggregate; unset, the column's.</summary>
-        public string SourceField { get; set; }
-
         protected abstract string AggregateMethodName { get; }
 
         protected virtual Type ExtensionMethodsType => typeof(Enumerable);
@@ -94,7 +91,7 @@ namespace Telerik.Windows.Data
         {
             var item = Expression.Parameter(itemType, "item");
             Expression body = item;
-            foreach (var name in (SourceField ?? member).Split('.'))
+            foreach (var name in member.Split('.'))
                 body = Expression.PropertyOrField(body, name);
 
             var candidates = ExtensionMethodsType.GetMethods(BindingFlags.Public | BindingFlags.Static)

@@ -111,11 +111,9 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
         public ColumnWidth(double value, bool isCustom)
         {
             Value = value;
-            IsCustom = isCustom;
         }
 
         public double Value { get; }
-        public bool IsCustom { get; }
     }
 
     public enum RadHorizontalAlignment

@@ -119,16 +119,10 @@ namespace CalreVex.WaspClassLibrary
         }
 
         /// <summary>
-        /// The firmware bundle last written to the base station.
-        /// </summary>
-        public ManufacturingPackage Firmware { get; private set; }
-
-        /// <summary>
-        /// Keeps the firmware bundle; the base station drops its connection to restart into it.
+        /// The base station takes the firmware bundle and drops its connection to restart into it.
         /// </summary>
         public void UpdateFirmware(ManufacturingPackage package)
         {
-            this.Firmware = package;
             this.Disconnect();
         }
 
