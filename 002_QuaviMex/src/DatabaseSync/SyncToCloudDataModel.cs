@@ -357,10 +357,11 @@ namespace QuaviMex.DatabaseSync
                             // We will need to move into the conflict resolution state. Let's move the state.
                             // Then let's allow the user to resolve the conflicts.
 
-                            mConflicts.Clear();
+                            // The list is bound to the dialog's grid, so it changes on the UI thread.
+                            mDispatcher.Invoke(new Action(() => mConflicts.Clear()));
                             foreach (StudentConflict student in mConflictResolver.StudentConflicts)
                             {
-                                mConflicts.Add(student);
+                                mDispatcher.Invoke(new Action(() => mConflicts.Add(student)));
                             }
 
                             Prompt = "A student in the server database has the same student number as a student in your local database, but has other information that is different. Please indicate whether you believe these records refer to the same student by checking or unchecking the 'These are the same' checkbox.";
