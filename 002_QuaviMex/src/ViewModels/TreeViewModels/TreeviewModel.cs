@@ -379,7 +379,7 @@ namespace QuaviMex.ViewModels.TreeViewModels
             InstructorNode node = mInstructorNodes.FirstOrDefault(i => i.Instructor.Equals(instructorToSelect));
             if (node != null)
             {
-                mSelectedItems.Clear();
+                clearSelection();
                 mSelectedItems.Add(node);
                 node.IsSelected = true;
             }
@@ -404,7 +404,7 @@ namespace QuaviMex.ViewModels.TreeViewModels
                 GradeNode gradeNode = (GradeNode)instructorNode.Children.FirstOrDefault(t => ((GradeNode)t).Grade.Equals(gradeToSelect));
                 if (gradeNode != null)
                 {
-                    mSelectedItems.Clear();
+                    clearSelection();
                     mSelectedItems.Add(gradeNode);
                     gradeNode.IsSelected = true;
                 }
@@ -440,7 +440,7 @@ namespace QuaviMex.ViewModels.TreeViewModels
             {
                 return;
             }
-            mSelectedItems.Clear();
+            clearSelection();
             mSelectedItems.Add(classNode);
             classNode.IsSelected = true;
         }
