@@ -71,6 +71,9 @@ namespace QuaviMex
             if (filename.Length == 0)
             {
                 filename = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), NEW_DB_NAME);
+                // Opened without the dialog, this file is the database; the import, the export and the dialog take
+                // their folder from the setting.
+                Settings.Default.Database = filename;
             }
             DBContext.OpenDatabaseResult result = context.openDatabase(filename);
             if (result != DBContext.OpenDatabaseResult.Success && !chooseDatabase(result, filename))
