@@ -46,7 +46,7 @@ namespace QuaviMex.DatabaseConversion
         }
 
         /// <summary>
-        /// Sets the message and default radio button for a failed open. NoError and other results
+        /// Sets the message and default radio button for a failed open. Success and other results
         /// leave both unchanged.
         /// </summary>
         private void selectContent(DBContext.OpenDatabaseResult result, String filename)
