@@ -136,4 +136,11 @@ namespace Telerik.Reporting.Drawing
         public List<ISelector> Selectors { get; } = new List<ISelector>();
         public Style Style { get; } = new Style();
     }
+
+    /// <summary>A style given to an item when its filters hold for the row, such as bold for total rows; kept as set.</summary>
+    public class FormattingRule
+    {
+        public List<Filter> Filters { get; } = new List<Filter>();
+        public Style Style { get; } = new Style();
+    }
 }

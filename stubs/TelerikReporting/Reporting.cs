@@ -45,6 +45,8 @@ namespace Telerik.Reporting
         public bool Multiline { get; set; }
         public double Angle { get; set; }
         public CultureInfo Culture { get; set; }
+        public bool KeepTogether { get; set; } = true;
+        public List<FormattingRule> ConditionalFormatting { get; } = new List<FormattingRule>();
     }
 
     public class TextBox : TextItemBase
@@ -90,6 +92,10 @@ namespace Telerik.Reporting
     {
     }
 
+    public class PageHeaderSection : ReportSectionBase
+    {
+    }
+
     public class PageFooterSection : ReportSectionBase
     {
     }
@@ -113,6 +119,23 @@ namespace Telerik.Reporting
 
         public string PropertyPath { get; }
         public string Expression { get; }
+    }
+
+    public enum FilterOperator { Equal }
+
+    /// <summary>Compares an expression's value with another, such as "Fields.TypeId = 1" Equal "true".</summary>
+    public class Filter
+    {
+        public Filter(string expression, FilterOperator filterOperator, string value)
+        {
+            Expression = expression;
+            Operator = filterOperator;
+            Value = value;
+        }
+
+        public string Expression { get; }
+        public FilterOperator Operator { get; }
+        public string Value { get; }
     }
 
     public class Group

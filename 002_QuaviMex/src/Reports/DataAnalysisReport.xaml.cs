@@ -85,17 +85,22 @@ namespace QuaviMex.Reports
             model.rebuildData();
         }
 
-        /// <summary>
-        /// There is no layout for this data (WorkoutLayoutOld, made for it, is left out), so it is
-        /// exported, not printed.
-        /// </summary>
         public bool canPrint()
         {
-            return false;
+            return model.Data.Count > 0;
         }
 
         public void print()
         {
+            Telerik.Reporting.ObjectDataSource objectDataSource = new Telerik.Reporting.ObjectDataSource();
+            objectDataSource.DataSource = model.Data;
+            WorkoutLayoutOld report = new WorkoutLayoutOld();
+            report.DataSource = objectDataSource;
+            Telerik.Reporting.InstanceReportSource instanceReportSource = new Telerik.Reporting.InstanceReportSource();
+            instanceReportSource.ReportDocument = report;
+            ReportViewer window = new ReportViewer(instanceReportSource);
+            window.Owner = Window.GetWindow(this);
+            window.ShowDialog();
         }
 
         public bool canExport()

@@ -582,7 +582,7 @@ namespace QuaviMex.Reports
             this.titleDataTextBox.Style.Font.Size = Telerik.Reporting.Drawing.Unit.Point(8D);
             this.titleDataTextBox.StyleName = "Data";
             this.titleDataTextBox.TextWrap = false;
-            this.titleDataTextBox.Value = "=Fields.Student";
+            this.titleDataTextBox.Value = "=Fields.Title";
             // 
             // dateDataTextBox
             // 
@@ -766,7 +766,7 @@ namespace QuaviMex.Reports
             this.spmDataTextBox.Style.Font.Size = Telerik.Reporting.Drawing.Unit.Point(8D);
             this.spmDataTextBox.Style.TextAlign = Telerik.Reporting.Drawing.HorizontalAlign.Right;
             this.spmDataTextBox.StyleName = "Data";
-            this.spmDataTextBox.Value = "= Fields.SPM";
+            this.spmDataTextBox.Value = "= Fields.Spm";
             // 
             // mvpa80DataTextBox
             // 
@@ -797,11 +797,11 @@ namespace QuaviMex.Reports
             group1.Name = "labelsGroup";
             group2.GroupFooter = this.groupFooterSection1;
             group2.GroupHeader = this.groupHeaderSection1;
-            group2.Groupings.Add(new Telerik.Reporting.Grouping("=Fields.PeClass"));
+            group2.Groupings.Add(new Telerik.Reporting.Grouping("=Fields.ClassId"));
             group2.Name = "groupClass";
             group3.GroupFooter = this.groupFooterSection;
             group3.GroupHeader = this.groupHeaderSection;
-            group3.Groupings.Add(new Telerik.Reporting.Grouping("=Fields.Student"));
+            group3.Groupings.Add(new Telerik.Reporting.Grouping("=Fields.StudentId"));
             group3.Name = "groupStudent";
             this.Groups.AddRange(new Telerik.Reporting.Group[] {
             group1,
