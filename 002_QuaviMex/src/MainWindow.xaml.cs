@@ -87,6 +87,7 @@ namespace QuaviMex
             dpEndDate.SelectedDate = DateTime.Today;
             miShowInactive.IsChecked = context.ShowInactive;
             miSortByFirstName.IsChecked = Settings.Default.SortByFirstName;
+            miUseLogoOnPhysAct.IsChecked = Settings.Default.UseLogoOnPhysAct;
             buildTree();
 
             // The readers exist before the tabs, which get them before they load. The base stations are
@@ -668,6 +669,27 @@ namespace QuaviMex
         {
             Settings.Default.PhysActText = enterText("Physical Activity Report Text", PhysActReport.GetDefaultPaReportIntroParagraph(),
                 Settings.Default.PhysActText);
+            Settings.Default.Save();
+        }
+
+        /// <summary>
+        /// A file that is missing or no image falls back to the default logo when the report is printed.
+        /// </summary>
+        private void PhysActLogo_Click(object sender, RoutedEventArgs e)
+        {
+            Microsoft.Win32.OpenFileDialog dlg = new Microsoft.Win32.OpenFileDialog();
+            dlg.CheckFileExists = true;
+            dlg.Filter = "Image Files (*.png;*.jpg;*.jpeg;*.gif;*.bmp) | *.png;*.jpg;*.jpeg;*.gif;*.bmp";
+            if (dlg.ShowDialog(this) == true)
+            {
+                Settings.Default.SchoolLogoFile = dlg.FileName;
+                Settings.Default.Save();
+            }
+        }
+
+        private void UseLogoOnPhysAct_Click(object sender, RoutedEventArgs e)
+        {
+            Settings.Default.UseLogoOnPhysAct = miUseLogoOnPhysAct.IsChecked;
             Settings.Default.Save();
         }
 
