@@ -364,8 +364,7 @@ namespace Telerik.Windows.Controls
         }
 
         /// <summary>
-        /// A header click sorts through the descriptors: ascending, descending, then unsorted; Shift adds the
-        /// column to the sorting instead of replacing it.
+        /// A header click sorts through the descriptors by that column alone: ascending, descending, then unsorted.
         /// </summary>
         private void onGridSorting(object sender, DataGridSortingEventArgs e)
         {
@@ -376,10 +375,7 @@ namespace Telerik.Windows.Controls
             ListSortDirection? next = current == null ? ListSortDirection.Ascending
                 : current.SortDirection == ListSortDirection.Ascending ? ListSortDirection.Descending
                 : (ListSortDirection?)null;
-            if ((Keyboard.Modifiers & ModifierKeys.Shift) == 0)
-                SortDescriptors.Clear();
-            else if (current != null)
-                SortDescriptors.Remove(current);
+            SortDescriptors.Clear();
             if (next != null)
                 SortDescriptors.Add(new ColumnSortDescriptor { Column = column, SortDirection = next.Value });
         }

@@ -33,9 +33,9 @@ namespace Telerik.Windows.Controls
     }
 
     /// <summary>
-    /// A number box: Value is null while the box is empty, and is kept between Minimum (0) and Maximum (100), as a
-    /// whole number when IsInteger. Typing is taken on Enter or on leaving the box; the arrow keys and the buttons
-    /// step by 1. ValueChanged follows every change of Value, from code too.
+    /// A number box: Value is null while the box is empty, and is kept between 0 and 100, as a whole number when
+    /// IsInteger. Typing is taken on Enter or on leaving the box; the buttons step by 1. ValueChanged follows every
+    /// change of Value, from code too.
     /// </summary>
     public class RadNumericUpDown : Control
     {
@@ -50,8 +50,8 @@ namespace Telerik.Windows.Controls
 
         private readonly Grid mPanel = new Grid();
         private readonly TextBox mText = new TextBox { VerticalContentAlignment = VerticalAlignment.Center };
-        private double mMinimum;
-        private double mMaximum = 100;
+        private const double Minimum = 0;
+        private const double Maximum = 100;
         private bool mIsInteger;
 
         public RadNumericUpDown()
@@ -72,10 +72,8 @@ namespace Telerik.Windows.Controls
             mText.LostKeyboardFocus += (s, e) => takeText();
             mText.PreviewKeyDown += (s, e) =>
             {
-                if (e.Key == Key.Enter) takeText();
-                else if (e.Key == Key.Up) step(1);
-                else if (e.Key == Key.Down) step(-1);
-                else return;
+                if (e.Key != Key.Enter) return;
+                takeText();
                 e.Handled = true;
             };
         }
@@ -92,18 +90,6 @@ namespace Telerik.Windows.Controls
             set => SetValue(ValueProperty, value);
         }
 
-        public double Minimum
-        {
-            get => mMinimum;
-            set { mMinimum = value; CoerceValue(ValueProperty); }
-        }
-
-        public double Maximum
-        {
-            get => mMaximum;
-            set { mMaximum = value; CoerceValue(ValueProperty); }
-        }
-
         public bool IsInteger
         {
             get => mIsInteger;
@@ -113,7 +99,7 @@ namespace Telerik.Windows.Controls
         private object coerce(double? value)
         {
             if (value == null) return null;
-            var number = Math.Max(mMinimum, Math.Min(mMaximum, value.Value));
+            var number = Math.Max(Minimum, Math.Min(Maximum, value.Value));
             return mIsInteger ? Math.Round(number) : number;
         }
 
@@ -139,7 +125,7 @@ namespace Telerik.Windows.Controls
         private void step(int direction)
         {
             takeText();
-            SetCurrentValue(ValueProperty, (Value ?? mMinimum) + direction);
+            SetCurrentValue(ValueProperty, (Value ?? Minimum) + direction);
         }
 
         private RepeatButton stepButton(string glyph, int row, int direction)

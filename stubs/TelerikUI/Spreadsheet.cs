@@ -82,10 +82,7 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
         public void SetHorizontalAlignment(RadHorizontalAlignment alignment)
         {
             mRange.Style.HorizontalAlignment =
-                alignment == RadHorizontalAlignment.Left ? ExcelHorizontalAlignment.Left
-                : alignment == RadHorizontalAlignment.Center ? ExcelHorizontalAlignment.Center
-                : alignment == RadHorizontalAlignment.Right ? ExcelHorizontalAlignment.Right
-                : ExcelHorizontalAlignment.General;
+                alignment == RadHorizontalAlignment.Right ? ExcelHorizontalAlignment.Right : ExcelHorizontalAlignment.General;
         }
     }
 
@@ -118,9 +115,6 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
 
     public enum RadHorizontalAlignment
     {
-        General,
-        Left,
-        Center,
         Right,
     }
 }

@@ -6,8 +6,6 @@ namespace Telerik.Windows.Controls.TreeView
     {
         Copy,
         Move,
-        Delete,
-        None,
     }
 }
 

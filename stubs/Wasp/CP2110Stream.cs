@@ -9,9 +9,7 @@ namespace CalreVex.IO.USB.CP2110
     [Flags]
     public enum ErrorStatus
     {
-        None = 0,
-        ParityError = 1,
-        OverrunError = 2
+        None = 0
     }
 
     public class CP2110Stream

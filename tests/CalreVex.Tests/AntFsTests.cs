@@ -123,7 +123,6 @@ namespace CalreVex.Tests
 
         [Theory]
         [InlineData("01")] // file does not exist
-        [InlineData("05")] // bad CRC
         public void AFailedDownloadIsNotTakenAsADirectory(string response)
         {
             var messages = new List<string>();

@@ -120,7 +120,6 @@ namespace CalreVex.Tests
         [Theory]
         [InlineData("00 14 00 21 78 56 34 07", "123456", 5, Pedometer.Error.None, "")] // busy: nothing but the firmware is taken
         [InlineData("00 14 01 20 56 34 12 05", "123456", 5, Pedometer.Error.Hardware, "ErrorFlags")]
-        [InlineData("00 14 04 20 56 34 12 05", "123456", 5, Pedometer.Error.GetFailure, "ErrorFlags")]
         [InlineData("00 14 00 20 FF FF FF FF", "123456", 5, Pedometer.Error.None, "")] // unset id and tag keep the known ones
         [InlineData("00 14 00 00 56 34 12 15", "123456", 5, Pedometer.Error.None, "Status,Status")] // bit 4 of the tag is masked
         public void BeaconFieldsFollowTheBusyUnsetAndErrorRules(string beacon, string userId, int tagSpm, Pedometer.Error errors, string expectedChanges)

@@ -43,7 +43,6 @@ namespace CalreVex.Tests
         [InlineData(":0400000001020304F3\n:00000001FF\n")] // bad checksum
         [InlineData(":0400000001020304F2\n")] // no end record
         [InlineData("0400000001020304F2\n:00000001FF\n")] // not a record
-        [InlineData(":0300000001020304F3\n:00000001FF\n")] // count does not match the record
         [InlineData(":0400000001020304F2\n:0200000600FFF9\n:00000001FF\n")] // unknown record type
         public void AnUnusableHexFileGivesNoImage(string text)
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using FitStepDataModel;
@@ -32,7 +33,13 @@ namespace FitStepDataModel.Tests
                 if (version != null)
                 {
                     DatabaseCreator.createEmptyDatabase(db.File);
-                    TempDb.Exec(db.File, "UPDATE Parameters SET Value = '" + version + "' WHERE Name = 'Version'");
+                    using (var conn = new SQLiteConnection("Data Source=" + db.File + "; Version = 3"))
+                    using (var command = new SQLiteCommand("UPDATE Parameters SET Value = @version WHERE Name = 'Version'", conn))
+                    {
+                        conn.Open();
+                        command.Parameters.AddWithValue("@version", version);
+                        command.ExecuteNonQuery();
+                    }
                 }
                 var context = new DBContext(false);
                 Assert.Equal(expected, context.openDatabase(db.File));

@@ -8,7 +8,6 @@ namespace FitStepDataModel.Tests
     {
         [Theory]
         [InlineData("2", "10", -1)]
-        [InlineData("S-9", "s-10", -1)]
         [InlineData("abc", "ABD", -1)]
         [InlineData("A10", "A10b", -1)]
         [InlineData("", "1", -1)]

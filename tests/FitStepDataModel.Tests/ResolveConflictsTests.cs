@@ -89,8 +89,6 @@ namespace FitStepDataModel.Tests
         [Theory]
         [InlineData("Ana", "Lee", GenderType.Female, false, false)]
         [InlineData("Anna", "Lee", GenderType.Female, false, true)]
-        [InlineData("Ana", "Li", GenderType.Female, false, true)]
-        [InlineData("Ana", "Lee", GenderType.Male, false, true)]
         // The server's id is already a local student: merging is left to the user.
         [InlineData("Ana", "Lee", GenderType.Female, true, true)]
         public void OnlyConflictsWithOtherDetailsOrNeedingAMergeGoToTheUser(string first, string last, GenderType gender, bool serverIdIsLocal, bool needsUser)

@@ -592,7 +592,10 @@ namespace GalraRel
         private void DirectoryHandler(byte[] data)
         {
             var downloadResponse = new DownloadRequestResponse(data);
-            if (downloadResponse.Response != DownloadRequestResponse.DownloadResponse.RequestOk) return;
+            if (downloadResponse.Response != DownloadRequestResponse.DownloadResponse.RequestOk)
+            {
+                return;
+            }
             // The first 16 bytes are the download response header, and the directory data follows
             // them.
             this.Directory = new AntFsDirectory(data.Skip(16).ToArray());
@@ -613,7 +616,10 @@ namespace GalraRel
         private void OTAFileHandler(byte[] data)
         {
             var downloadResponse = new DownloadRequestResponse(data);
-            if (downloadResponse.Response != DownloadRequestResponse.DownloadResponse.RequestOk) return;
+            if (downloadResponse.Response != DownloadRequestResponse.DownloadResponse.RequestOk)
+            {
+                return;
+            }
             // As with the directory, the file body starts after the 16-byte response header.
             this.OtaInfo = new OtaUpdateInformationFile(data.Skip(16).ToArray());
             this.messageHandler(this, "OtaInfo");
