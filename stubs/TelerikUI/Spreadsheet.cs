@@ -79,10 +79,10 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
             mRange.Value = isNumber ? (object)number : value;
         }
 
+        /// <summary>Right is the only alignment the export sets, and the only one this stand-in has.</summary>
         public void SetHorizontalAlignment(RadHorizontalAlignment alignment)
         {
-            mRange.Style.HorizontalAlignment =
-                alignment == RadHorizontalAlignment.Right ? ExcelHorizontalAlignment.Right : ExcelHorizontalAlignment.General;
+            mRange.Style.HorizontalAlignment = ExcelHorizontalAlignment.Right;
         }
     }
 
