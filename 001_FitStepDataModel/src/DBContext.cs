@@ -117,7 +117,7 @@ namespace FitStepDataModel
 
         /// <summary>
         /// Passes the new value to every loaded instructor. Inactive instructors are then either
-        /// fetched and added, skipping ones already listed, or removed.
+        /// fetched and added once the list has loaded, skipping ones already listed, or removed.
         /// </summary>
         public Boolean ShowInactive
         {
@@ -139,7 +139,7 @@ namespace FitStepDataModel
 
                     if (value)
                     {
-                        List<Instructor> instructors = Instructor.fetchInactiveInstructors(mConnection);
+                        List<Instructor> instructors = mInstructorsLoaded ? Instructor.fetchInactiveInstructors(mConnection) : new List<Instructor>();
 
                         foreach (Instructor inst in instructors)
                         {
@@ -210,6 +210,7 @@ namespace FitStepDataModel
             List<Instructor> instructors = Instructor.getAllInstructors(mConnection, mShowInactive);
             foreach (Instructor inst in instructors)
                 mPrivateInstructors.Add(inst);
+            mInstructorsLoaded = true;
         }
 
         /// <summary>
@@ -324,12 +325,13 @@ namespace FitStepDataModel
         }
 
         /// <summary>
-        /// Builds a SQLite blob literal from the 32 hex digits with no hyphens. For example,
-        /// 00112233-4455-6677-8899-aabbccddeeff becomes X'00112233445566778899aabbccddeeff'.
+        /// Builds a SQLite blob literal from the 16 bytes of Guid.ToByteArray, the order in which a
+        /// Guid parameter is stored. For example,
+        /// 00112233-4455-6677-8899-aabbccddeeff becomes X'33221100554477668899AABBCCDDEEFF'.
         /// </summary>
         public static string formatGuid(Guid guid)
         {
-            return String.Format("X'{0}'", guid.ToString("N"));
+            return String.Format("X'{0}'", BitConverter.ToString(guid.ToByteArray()).Replace("-", ""));
         }
 
         /// <summary>
