@@ -471,7 +471,9 @@ namespace FitStepDataModel.DatabaseConversion
                 String name = String.Format("{0} {1}", reader["FirstName"], reader["LastName"]).Trim();
                 // Add throws if the same name appears twice in one class, and that aborts the
                 // conversion.
-                dictOfStudents[(long)reader["ClassId"]].Add(name, (long)reader["StudentId"]);
+                Dictionary<String, long> classStudents;
+                if (dictOfStudents.TryGetValue((long)reader["ClassId"], out classStudents))
+                    classStudents.Add(name, (long)reader["StudentId"]);
             }
             reader.Close();
 
