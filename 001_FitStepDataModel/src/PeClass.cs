@@ -335,7 +335,7 @@ namespace FitStepDataModel
             {
                 mClassId = new Guid((byte[])reader["PeClassId"]),
                 mName = (String)reader["PeClassName"],
-                mDescription = (String)reader["PeClassDescription"],
+                mDescription = reader["PeClassDescription"] as String,
                 mGradeId = new Guid((byte[])reader["GradeId"]),
                 mIsActive = (bool)reader["Active"],
                 mGrade = new WeakReference(grade),
