@@ -41,6 +41,7 @@ namespace QuaviMex.DatabaseConversion
         private void convert(String filename)
         {
             ConversionErrorCode result = mConverter.start(filename, this);
+            mSuccess = result == ConversionErrorCode.Success;
 
 
             // Each listed code shows its message and enables OK. A code outside these never calls
@@ -74,15 +75,13 @@ namespace QuaviMex.DatabaseConversion
 
         private void finished(String result)
         {
-            mSuccess = true;
-
             this.Dispatcher.BeginInvoke(new Action(() => {tbHeader.Text = result;
                                                           btnOK.IsEnabled = true;}));
         }
 
         private void btnOK_Click(object sender, RoutedEventArgs e)
         {
-            // mSuccess becomes true once finished has run. The caller reads it as DialogResult.
+            // mSuccess is true only when the conversion succeeded. The caller reads it as DialogResult.
             DialogResult = mSuccess;            
             Close();
             return;
