@@ -253,6 +253,7 @@ namespace QuaviMex.DatabaseSync
         /// </summary>
         private SendResult sendChanges(string serverURL, string username, SecureString password, Instructor instructor, bool forceCreateStudents)
         {
+            HttpWebResponse response = null;
             try
             {
                 String clearPassword = getClearText(mPassword);
@@ -276,7 +277,6 @@ namespace QuaviMex.DatabaseSync
                 // Stream it to the server
                 SyncDataModel model = new SyncDataModel(instructor, mDBContext.getConnection());
 
-                HttpWebResponse response = null;
                 try
                 {
                     // The whole body is written here. It is buffered because
@@ -396,6 +396,10 @@ namespace QuaviMex.DatabaseSync
                 // Runs on every exit path, including the Success paths, once the request is
                 // finished.
                 OKEnabled = true;
+                if (response != null)
+                {
+                    response.Close();
+                }
             }
         }
 
