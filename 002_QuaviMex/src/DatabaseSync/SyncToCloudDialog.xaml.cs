@@ -36,10 +36,11 @@ namespace QuaviMex.DatabaseSync
 
         private void btnOK_Click(object sender, RoutedEventArgs e)
         {
-            // After Done, OK closes the window; execution still continues to start() below.
+            // After Done, OK closes the window and does not start another sync.
             if (mModel.CurrentState == SyncToCloudDataModel.States.Done)
             {
                 Close();
+                return;
             }
             
             SecureString ss = mPasswordChanged ? pwPassword.SecurePassword : null;
