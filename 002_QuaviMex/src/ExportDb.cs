@@ -36,9 +36,9 @@ namespace QuaviMex
                 success = exportStudentsToExcel(xlPackage, sQLiteConnection);
 
                 using (SQLiteDataReader reader = getPeClassReader(sQLiteConnection))
-                    success = exportToWorksheet(xlPackage, sQLiteConnection, reader, "PE Classes");
+                    success &= exportToWorksheet(xlPackage, sQLiteConnection, reader, "PE Classes");
 
-                success = exportWorkoutsToExcel(xlPackage, sQLiteConnection);
+                success &= exportWorkoutsToExcel(xlPackage, sQLiteConnection);
 
                 xlPackage.Save();
 
