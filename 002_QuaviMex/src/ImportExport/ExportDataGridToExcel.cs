@@ -45,10 +45,10 @@ namespace QuaviMex.ImportExport
                 int col = vCols[colIter].columnIndex;
 
 
-                // The hard cast throws if a visible column is not a GridViewDataColumn, unlike the
-                // soft cast used for cell values below.
-                GridViewDataColumn dataColumn = (GridViewDataColumn) grid.Columns[col];
-                worksheet.Cells[0, colIter].SetValue(dataColumn.Header.ToString());
+                // Header and width come from the base column type, so any visible column is
+                // accepted here; cell values below use a soft cast.
+                GridViewColumn dataColumn = grid.Columns[col];
+                worksheet.Cells[0, colIter].SetValue(String.Format("{0}", dataColumn.Header));
                 worksheet.Columns[colIter].SetWidth(
                    new ColumnWidth(dataColumn.ActualWidth, false));
             }
