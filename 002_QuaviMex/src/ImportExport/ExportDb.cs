@@ -39,17 +39,17 @@ namespace QuaviMex.ImportExport
                 {
                     Mouse.OverrideCursor = Cursors.Wait;
                     SQLiteDataReader reader = getInstructorReader(conn);
-                    retValue = exportToWorksheet(xlPackage, conn, reader, "Instructors");
+                    retValue &= exportToWorksheet(xlPackage, conn, reader, "Instructors");
 
                     reader = getGradeReader(conn);
-                    retValue = exportToWorksheet(xlPackage, conn, reader, "Grades");
+                    retValue &= exportToWorksheet(xlPackage, conn, reader, "Grades");
 
                     reader = getPeClassReader(conn);
-                    retValue = exportToWorksheet(xlPackage, conn, reader, "PE Classes");
+                    retValue &= exportToWorksheet(xlPackage, conn, reader, "PE Classes");
 
-                    retValue = exportStudentsToExcel(xlPackage, conn);
+                    retValue &= exportStudentsToExcel(xlPackage, conn);
 
-                    retValue = exportWorkoutsToExcel(xlPackage, conn);
+                    retValue &= exportWorkoutsToExcel(xlPackage, conn);
 
                     // Nothing reaches disk until Save runs.
                     xlPackage.Save();
