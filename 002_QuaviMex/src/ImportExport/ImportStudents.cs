@@ -520,7 +520,7 @@ namespace QuaviMex.ImportExport
             ExcelPackage package = null;
             // Loops only while the user chooses OK after an IOException such as a locked file;
             // Cancel or any other exception returns null.
-            while (result != MessageBoxResult.OK)
+            while (package == null)
             {
                 result = MessageBoxResult.OK;
                 try
