@@ -177,6 +177,8 @@ namespace QuaviMex.PedometerReader
             lock (mEnumerationMutex)
             {
                 IntPtr dev = hid_enumerate(vendorId, productId);
+                if (dev == IntPtr.Zero)
+                    return new HidDeviceInfo();
                 HidDeviceInfo info = (HidDeviceInfo)Marshal.PtrToStructure(dev, typeof(HidDeviceInfo));
 
                 hid_free_enumeration(dev);
@@ -905,7 +907,13 @@ namespace QuaviMex.PedometerReader
                     catch (IOException e)
                     {
                         // Ends the link keeping data, so the next cycle starts fresh.
-                        linkEnd(false);
+                        try
+                        {
+                            linkEnd(false);
+                        }
+                        catch (IOException)
+                        {
+                        }
                         Logger.exception("Error looking for pedometer " + mPath, e);
                         linked = false;
                     }
