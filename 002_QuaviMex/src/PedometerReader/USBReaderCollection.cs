@@ -164,13 +164,18 @@ namespace QuaviMex.PedometerReader
                             mSuspended = true;
                             Logger.info("Power suspended");
 
-                            foreach (USBReader reader in mReaders.Values)
+                            lock (mCollectionLockObject)
                             {
-                                reader.stop();
-                                removed.Add(reader);
+                                foreach (USBReader reader in mReaders.Values)
+                                {
+                                    removed.Add(reader);
+                                }
+
+                                mReaders.Clear();
                             }
 
-                            mReaders.Clear();
+                            foreach (USBReader reader in removed)
+                                reader.stop();
                         }
                         break;
 
@@ -182,13 +187,18 @@ namespace QuaviMex.PedometerReader
                             mSuspended = false;
                             Logger.info("Power resumed");
 
-                            foreach (USBReader reader in mReaders.Values)
+                            lock (mCollectionLockObject)
                             {
-                                reader.stop();
-                                removed.Add(reader);
+                                foreach (USBReader reader in mReaders.Values)
+                                {
+                                    removed.Add(reader);
+                                }
+
+                                mReaders.Clear();
                             }
 
-                            mReaders.Clear();
+                            foreach (USBReader reader in removed)
+                                reader.stop();
                         }
                         break;
                 }
