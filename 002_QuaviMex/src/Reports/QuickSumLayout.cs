@@ -699,7 +699,7 @@ namespace QuaviMex.Reports
             styleRule1.Style.Padding.Right = Telerik.Reporting.Drawing.Unit.Point(2D);
             this.StyleSheet.AddRange(new Telerik.Reporting.Drawing.StyleRule[] {
             styleRule1});
-            this.Width = Telerik.Reporting.Drawing.Unit.Inch(10.5D);
+            this.Width = Telerik.Reporting.Drawing.Unit.Inch(10.4D);
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
         }
 
