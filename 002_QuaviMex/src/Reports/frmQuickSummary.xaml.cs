@@ -478,10 +478,10 @@ namespace QuaviMex.Reports
 
         private int AvgAvg(IEnumerable<QuickSumData> source)
         {
-            // With no rows, or rows whose Days are all zero, totalDays is 0 and the double
-            // division yields NaN or Infinity, which Convert.ToInt32 rejects with an
-            // OverflowException.
+            // With no rows, or rows whose Days are all zero, totalDays is 0 and the average is
+            // reported as 0.
             double totalDays = source.Sum(e => e.Days);
+            if (totalDays == 0) return 0;
             // Weights each row by its day count, so this is total steps over total days rather
             // than the mean of the per-row averages. Rows of 1000 steps over 1 day and 9000 over 3
             // days give 10000 / 4 = 2500, where averaging 1000 and 3000 would give 2000.
@@ -503,6 +503,7 @@ namespace QuaviMex.Reports
         private int AvgAvg(IEnumerable<QuickSumData> source)
         {
             double totalDays = source.Sum(e => e.Days);
+            if (totalDays == 0) return 0;
             int avgOfAvgs = Convert.ToInt32(source.Sum(e => e.ActiveTime) / totalDays);
             return avgOfAvgs;
         }
@@ -521,6 +522,7 @@ namespace QuaviMex.Reports
         private int AvgAvg(IEnumerable<QuickSumData> source)
         {
             double totalDays = source.Sum(e => e.Days);
+            if (totalDays == 0) return 0;
             int avgOfAvgs = Convert.ToInt32(source.Sum(e => e.MVPA) / totalDays);
             return avgOfAvgs;
         }
