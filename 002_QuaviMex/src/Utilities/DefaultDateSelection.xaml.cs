@@ -176,14 +176,15 @@ namespace QuaviMex.Utilities
         }
 
         /// <summary>
-        /// IDataErrorInfo indexer: a fixed-start range reports an error for dpFixedDate whenever it
-        /// is asked, whether or not a date is picked.
+        /// IDataErrorInfo indexer: a fixed-start range reports an error for dpFixedDate while no
+        /// date is picked.
         /// </summary>
         public string this[string dataItemName]
         {
             get
             {
-                if (dataItemName == "dpFixedDate" && (RangeType)cbRangeType.SelectedValue == RangeType.FixedStartDate)
+                if (dataItemName == "dpFixedDate" && (RangeType)cbRangeType.SelectedValue == RangeType.FixedStartDate
+                    && !dpFixedDate.SelectedDate.HasValue)
                 {
                     return "Start Date must be selected.";
                 }
