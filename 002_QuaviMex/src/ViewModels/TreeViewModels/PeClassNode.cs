@@ -262,8 +262,8 @@ namespace QuaviMex.ViewModels.TreeViewModels
         }
 
         /// <summary>
-        /// Children built here are sorted by Name only, which replaces any sort set through
-        /// SortOrder or SortByWorkoutStatus.
+        /// Children built here keep any sort set through SortOrder or SortByWorkoutStatus, and
+        /// are sorted by Name only when no sort is set.
         /// </summary>
         protected override void loadChildren()
         {
@@ -274,9 +274,11 @@ namespace QuaviMex.ViewModels.TreeViewModels
             }
 
             ICollectionView view = CollectionViewSource.GetDefaultView(mChildren);
-            view.SortDescriptions.Clear();
-            SortDescription ascByNameSortDescription = new SortDescription("Name", ListSortDirection.Ascending);
-            view.SortDescriptions.Add(ascByNameSortDescription);
+            if (view.SortDescriptions.Count == 0)
+            {
+                SortDescription ascByNameSortDescription = new SortDescription("Name", ListSortDirection.Ascending);
+                view.SortDescriptions.Add(ascByNameSortDescription);
+            }
             view.Refresh();
         }
      }
