@@ -66,8 +66,8 @@ namespace QuaviMex.Views
 				set
 				{
 					mNewNumber = value;
-					// Any assignment marks the number valid again, including one that throws
-					// below.
+					// Any assignment marks the number valid again, unless the duplicate check
+					// below throws.
 					mIsValidPedNumber = true;
 					// The duplicate lookup runs only while suppressDuplicateCheck is false. The
 					// flag is set to true here, and nothing shown sets it back.
@@ -78,6 +78,7 @@ namespace QuaviMex.Views
 						var pedometer = context.findPedometerWithUserId(value);
 						if (pedometer != null)
 						{
+							mIsValidPedNumber = false;
 							// With ValidatesOnExceptions on the binding, this exception appears as
 							// a validation error on txtNewNumber. mNewNumber has already taken the
 							// value, but no NewNumber change is raised.
@@ -593,12 +594,12 @@ namespace QuaviMex.Views
 					ancestor = VisualTreeHelper.GetParent(ancestor);
 				}
 
-				MessageBox.Show(ancestor as Window, message, "Pedometer ID has been changed", MessageBoxButton.OK);
-				// The beacon is stopped, and both tracking fields are cleared, only after the user
-				// dismisses the box. No new change can start before then.
+				// The beacon is stopped, and both tracking fields are cleared, before the box is
+				// shown, so beacons arriving while it is open do not repeat this step.
 				pedometer.StopBeacon();
 				mPendingIdChanges = null;
 				mWaitingForBusy = null;
+				MessageBox.Show(ancestor as Window, message, "Pedometer ID has been changed", MessageBoxButton.OK);
 			}
 		}
 		#endregion
@@ -730,9 +731,9 @@ namespace QuaviMex.Views
 
 		private void updateCurrentNumber(long deviceID)
 		{
-			// Nothing happens here unless at least one hub is counted. A negative ID shows
+			// Nothing happens here unless at least one hub or USB reader is counted. A negative ID shows
 			// "READY", and -1 also clears the status line.
-			if (mWasps.NumWasps > 0)
+			if (mWasps.NumWasps > 0 || mReaders.NumReaders > 0)
 			{
 				var setting = deviceID < 0 ? "READY" : deviceID.ToString();
 
