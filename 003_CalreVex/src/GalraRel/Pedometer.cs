@@ -215,15 +215,18 @@ namespace GalraRel
                 lock (this.accessLock)
                 {
                     this.GetStrongestWasp();
-                    this.clearDataPending = true;
-                    this.beaconCounter = 0;
-                    this.ClearCounter++;
-                    // Page 0x02 is a request-data command. The stop-beacon and reread commands
-                    // differ from this one only in byte 3.
-                    var msg = new byte[8] { 0x02, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0, 0 };
-                    this.radio = this.wasp.GetAntRadio(1);
-                    this.AntMessageQueue.Enqueue(FormatExtendedDataMessage(AntMessageID.BroadcastData, msg));
-                    radio.StartOrQueueChannel((byte)pedometerCollection.StopBeaconChannel, this);
+                    if (wasp != null)
+                    {
+                        this.clearDataPending = true;
+                        this.beaconCounter = 0;
+                        this.ClearCounter++;
+                        // Page 0x02 is a request-data command. The stop-beacon and reread commands
+                        // differ from this one only in byte 3.
+                        var msg = new byte[8] { 0x02, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0, 0 };
+                        this.radio = this.wasp.GetAntRadio(1);
+                        this.AntMessageQueue.Enqueue(FormatExtendedDataMessage(AntMessageID.BroadcastData, msg));
+                        radio.StartOrQueueChannel((byte)pedometerCollection.StopBeaconChannel, this);
+                    }
                 }
             }
         }
