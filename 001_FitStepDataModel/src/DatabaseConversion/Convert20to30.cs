@@ -332,8 +332,7 @@ namespace FitStepDataModel.DatabaseConversion
                         Guid peClassId = Guid.NewGuid();
                         long oldPeClassId = (long)reader["ClassId"];
                         string peClassName = (string)reader["Name"];
-                        // The cast throws if Description is NULL.
-                        string peClassDescription = (string)reader["Description"];
+                        string peClassDescription = reader["Description"] as string;
                         long oldGradeId = (long)reader["GradeId"];
                         if (gradeMap.ContainsKey(oldGradeId))
                         {
