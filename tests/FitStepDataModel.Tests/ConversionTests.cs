@@ -47,7 +47,7 @@ namespace FitStepDataModel.Tests
                 DBContext context = convert(db,
                     "CREATE TABLE group_class (grade INTEGER, class TEXT); INSERT INTO group_class VALUES (3, 'Room 1');" +
                     "CREATE TABLE user (user_name TEXT, pedometer_number TEXT, class TEXT, sex TEXT);" +
-                    "INSERT INTO user VALUES ('Ana Lee', '7', 'Room 1', 'F'), ('Ben Ode', '8', 'Room 1', 'M');" +
+                    "INSERT INTO user VALUES ('Ana Lee', '7', 'Room 1', 'F'), ('Ben Ode', '8', 'Room 1', 'M'), ('Cy Dee', '9', 'Room 9', 'M');" +
                     "CREATE TABLE pedometer_data (class TEXT, user_name TEXT, pedometer_number TEXT, step INTEGER, spm INTEGER, act_time TEXT," +
                     " mvpa TEXT, mvpa60 TEXT, read_time DATETIME, " + string.Join(", ", new[] { 80, 90, 100, 110, 120, 130, 140, 150, 160 }.Select(n => "mvpa" + n + " TEXT DEFAULT ''")) + ");" +
                     "INSERT INTO pedometer_data (class, user_name, pedometer_number, step, spm, act_time, mvpa, mvpa60, read_time) VALUES" +
@@ -77,7 +77,7 @@ namespace FitStepDataModel.Tests
                     "INSERT INTO Instructor VALUES (1, 'Ms Smith', 'School', 'T1');" +
                     "CREATE TABLE Grade (GradeId INTEGER PRIMARY KEY, GradeName TEXT, InstructorId INTEGER); INSERT INTO Grade VALUES (1, 'Grade 3', 1);" +
                     "CREATE TABLE PeClass (ClassId INTEGER PRIMARY KEY, Name TEXT, GradeId INTEGER, Description TEXT);" +
-                    "INSERT INTO PeClass VALUES (1, 'Room 1', 1, 'Gym'), (2, 'No grade', 9, '');" +
+                    "INSERT INTO PeClass VALUES (1, 'Room 1', 1, 'Gym'), (2, 'No grade', 9, ''), (3, 'Room 2', 1, NULL);" +
                     "CREATE TABLE Student (StudentId INTEGER PRIMARY KEY, ClassId INTEGER, FirstName TEXT, LastName TEXT, PedNumber INT, Gender INT, StudentNumber TEXT);" +
                     "INSERT INTO Student VALUES (1, 1, 'Ana', 'Lee', 7, 1, 'S7'), (2, 1, 'Ben', 'Ode', 5, 0, ''), (3, 1, 'Cy', 'Dee', 5, 2, ''), (4, 2, 'Di', 'Eve', 6, 2, '');" +
                     "CREATE TABLE Workout (WorkoutId INTEGER PRIMARY KEY, StudentId INTEGER, PedNumber INT, Steps INT, SPM INT, MVPA INT, ActiveTime INT, " + MVPA_COLUMNS + ", ReadTime DATETIME);" +
@@ -85,8 +85,9 @@ namespace FitStepDataModel.Tests
 
                 Instructor instructor = context.Instructors.Single();
                 Assert.Equal(new[] { "Ms Smith", "T1" }, new[] { instructor.InstructorName, instructor.InstructorNumber });
-                PeClass peClass = instructor.Grades.Single().PeClasses.Single();
+                PeClass peClass = instructor.Grades.Single().PeClasses.Single(c => c.Name == "Room 1");
                 Assert.Equal("Room 1 Gym", peClass.Name + " " + peClass.Description);
+                Assert.Null(instructor.Grades.Single().PeClasses.Single(c => c.Name == "Room 2").Description);
                 Assert.Equal("Ana 7, Ben -, Cy -", string.Join(", ", peClass.RosterList.OrderBy(r => r.Student.FirstName)
                     .Select(r => r.Student.FirstName + " " + (r.Pedometer?.PedometerNumber.ToString() ?? "-"))));
                 Assert.Equal("S7", peClass.RosterList.Single(r => r.Student.FirstName == "Ana").Student.StudentNumber.ToString());

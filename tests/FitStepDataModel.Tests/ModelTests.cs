@@ -96,7 +96,8 @@ namespace FitStepDataModel.Tests
                 foreach (string table in new[] { "Instructor", "Grade", "PeClass", "Roster" })
                     Assert.Equal("0 of 1", db.Scalar("SELECT SUM(Active) || ' of ' || COUNT(*) FROM " + table));
 
-                db.Context.ShowInactive = true;
+                // Shown before the list was first read, the inactive instructor is listed once.
+                db.Reopen().ShowInactive = true;
                 Roster inactive = db.Context.Instructors.Single().Grades.Single().PeClasses.Single().RosterList.Single();
                 Assert.False(inactive.IsActive);
                 db.Context.ShowInactive = false;
