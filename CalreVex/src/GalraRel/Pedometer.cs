@@ -222,7 +222,7 @@ namespace GalraRel
                         this.ClearCounter++;
                         // Page 0x02 is a request-data command. The stop-beacon and reread commands
                         // differ from this one only in byte 3.
-                        var msg = new byte[8] { 0x02, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0, 0 };
+                        var msg = new byte[8] { (byte)DataPages.RequestData, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0, 0 };
                         this.radio = this.wasp.GetAntRadio(1);
                         this.AntMessageQueue.Enqueue(FormatExtendedDataMessage(AntMessageID.BroadcastData, msg));
                         radio.StartOrQueueChannel((byte)pedometerCollection.StopBeaconChannel, this);
@@ -243,7 +243,7 @@ namespace GalraRel
         {
             if (!this.stopBeaconPending)
             {
-                this.lastMessage = RequestDataPage(0x84, 0x05);
+                this.lastMessage = RequestDataPage(0x84, (byte)DataPages.Timestamp);
                 this.GetStrongestWasp();
                 if (wasp != null)
                 {
@@ -416,7 +416,7 @@ namespace GalraRel
             if (!this.rereadPending)
             {
                 this.rereadPending = true;
-                this.lastMessage = new byte[8] { 0x02, 0xFF, 0xFF, 0x01, 0xFF, 0xFF, 0xFF, 0xFF };
+                this.lastMessage = new byte[8] { (byte)DataPages.RequestData, 0xFF, 0xFF, 0x01, 0xFF, 0xFF, 0xFF, 0xFF };
                 this.RereadCounter++;
                 this.GetStrongestWasp();
                 if (wasp != null)
@@ -454,7 +454,7 @@ namespace GalraRel
 
         public void SetStartTime(byte hours, byte minutes, byte seconds)
         {
-            this.lastMessage = new byte[8] { 0x05, 0xFF, seconds, minutes, hours, 0xFF, 0xFF, 0xFF };
+            this.lastMessage = new byte[8] { (byte)DataPages.Timestamp, 0xFF, seconds, minutes, hours, 0xFF, 0xFF, 0xFF };
             this.GetStrongestWasp();
             if (wasp != null)
             {
@@ -464,7 +464,7 @@ namespace GalraRel
 
         public void SetUserId_TagSPM(string userId, byte tagSPM)
         {
-            this.lastMessage = new byte[8] { 0x01, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF };
+            this.lastMessage = new byte[8] { (byte)DataPages.SetUserIdTagSPM, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF };
             // Both the id and TagSPM are set to their unknown values locally, so the next beacon
             // reports the values the device actually holds. A 255 TagSPM or an empty id leaves
             // that field as 0xFF in the message.
@@ -504,7 +504,7 @@ namespace GalraRel
                         this.stopBeaconPending = true;
                         this.stopBeaconPendingAck = false;
                         this.beaconCounter = 0;
-                        var msg = new byte[8] { 0x02, 0xFF, 0xFF, 0x02, 0xFF, 0xFF, 0xFF, 0xFF };
+                        var msg = new byte[8] { (byte)DataPages.RequestData, 0xFF, 0xFF, 0x02, 0xFF, 0xFF, 0xFF, 0xFF };
                         this.radio = this.wasp.GetAntRadio(1);
                         this.AntMessageQueue.Enqueue(FormatExtendedDataMessage(AntMessageID.BroadcastData, msg));
                         radio.StartOrQueueChannel((byte)pedometerCollection.StopBeaconChannel, this);
@@ -532,9 +532,8 @@ namespace GalraRel
                 // Hours, minutes and seconds are BCD like the step count: each byte is printed in
                 // hex and parsed as decimal, so 0x12 0x34 0x56 gives 12:34:56. The fourth byte
                 // counts 1/128 s steps of 7.8125 ms, so 64 adds 500 ms.
-                var timeSpan = TimeSpan.Parse($"{dataBuffer[0]:X}:{dataBuffer[1]:X}:{dataBuffer[2]:X}");
-                timeSpan = timeSpan.Add(TimeSpan.FromMilliseconds(dataBuffer[3] * 7.8125));
-                return timeSpan;
+                return TimeSpan.Parse($"{dataBuffer[0]:X}:{dataBuffer[1]:X}:{dataBuffer[2]:X}")
+                    .Add(TimeSpan.FromMilliseconds(dataBuffer[3] * 7.8125));
             }
             catch (OverflowException)
             {

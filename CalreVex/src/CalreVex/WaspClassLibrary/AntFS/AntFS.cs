@@ -118,7 +118,7 @@ namespace CalreVex.WaspClassLibrary.AntFS
 		private Action<AntDevice, string> _msgHandler;
 		private IProgress<double> _progressHandler;
 		private List<byte[]> _uploadRequest = new List<byte[]>();
-		private List<byte[]> _file = new List<byte[]>();
+		private List<byte[]> _filePackets = new List<byte[]>();
 		private UploadRequestResponse uploadRequestResponse = new UploadRequestResponse();
 		private UploadDataResponse uploadDataResponse = new UploadDataResponse();
 
@@ -178,7 +178,7 @@ namespace CalreVex.WaspClassLibrary.AntFS
 						}
 						break;
 					case MessageCodes.EventTransferTxCompletedEvent:
-						if (State == AntFS.HostState.Uploading && _packetsUploaded == _fileSize)
+						if (State == AntFS.HostState.Uploading && _packetsUploaded == _packetCount)
 						{
 							_msgHandler.Invoke(_ant, "UploadSucceeded");
 						}
@@ -351,34 +351,30 @@ namespace CalreVex.WaspClassLibrary.AntFS
 			List<byte[]> packetList = new List<byte[]>();
 			byte sequenceNumber = 0x00;
 
-			byte[] data1;
 			using (BinaryWriter writer = new BinaryWriter(new MemoryStream()))
 			{
 				writer.Write((byte)0x09); // Message length
-				writer.Write((byte)0x50); // Burst data
+				writer.Write((byte)AntMessageID.BurstData); // Burst data
 				writer.Write((byte)(sequenceNumber | _linkChannel));
 				writer.Write((byte)AntFSID.CommandResponse);
 				writer.Write((byte)Command.DownloadRequest);
-				writer.Write((ushort)dataFileIndex);
-				writer.Write((uint)dataOffset);
-				data1 = ((MemoryStream)writer.BaseStream).ToArray();
-				packetList.Add(data1);
+				writer.Write(dataFileIndex);
+				writer.Write(dataOffset);
+				packetList.Add(((MemoryStream)writer.BaseStream).ToArray());
 			}
 			// 0xA0 is the last-in-burst flag 0x80 plus sequence 1 (0x20), because this request is
 			// exactly two packets.
 			sequenceNumber = 0xA0;// 1010 0000
-			byte[] data2;
 			using (BinaryWriter writer = new BinaryWriter(new MemoryStream()))
 			{
 				writer.Write((byte)0x09); // Message length
-				writer.Write((byte)0x50); // Burst data
+				writer.Write((byte)AntMessageID.BurstData); // Burst data
 				writer.Write((byte)(sequenceNumber | _linkChannel));
 				writer.Write((byte)0x00); // Reserved
-				writer.Write((byte)Convert.ToByte(initialRequest));
-				writer.Write((ushort)crcSeed);
-				writer.Write((uint)maxBlockSize);
-				data2 = ((MemoryStream)writer.BaseStream).ToArray();
-				packetList.Add(data2);
+				writer.Write(Convert.ToByte(initialRequest));
+				writer.Write(crcSeed);
+				writer.Write(maxBlockSize);
+				packetList.Add(((MemoryStream)writer.BaseStream).ToArray());
 			}
 			SendBurstPackets(packetList, false);
 		}
@@ -391,39 +387,35 @@ namespace CalreVex.WaspClassLibrary.AntFS
 		{
 			_progressHandler?.Report(0.0);
 			State = HostState.RequestingUpload;
-			_file = CreatePacketList(_linkChannel, file);
-			_fileSize = _file.Count;
+			_filePackets = CreatePacketList(_linkChannel, file);
+			_packetCount = _filePackets.Count;
 			_uploadRequest.Clear();
 			_packetsUploaded = 0;
 
 			byte sequenceNumber = 0x00;
-			byte[] data1;
 			using (BinaryWriter writer = new BinaryWriter(new MemoryStream()))
 			{
 				writer.Write((byte)0x09); // Message length
-				writer.Write((byte)0x50); // Burst data
+				writer.Write((byte)AntMessageID.BurstData); // Burst data
 				writer.Write((byte)(sequenceNumber | _linkChannel));
 				writer.Write((byte)AntFSID.CommandResponse);
 				writer.Write((byte)Command.UploadRequest);
-				writer.Write((ushort)fileIndex);
+				writer.Write(fileIndex);
 				// Size field is the image length in bytes, not the packet count.
 				writer.Write((uint)file.Length);
-				data1 = ((MemoryStream)writer.BaseStream).ToArray();
-				_uploadRequest.Add(data1);
+				_uploadRequest.Add(((MemoryStream)writer.BaseStream).ToArray());
 			}
 			// 0xA0 is the last-in-burst flag 0x80 plus sequence 1 (0x20), because this request is
 			// exactly two packets.
 			sequenceNumber = 0xA0;// 1010 0000
-			byte[] data2;
 			using (BinaryWriter writer = new BinaryWriter(new MemoryStream()))
 			{
 				writer.Write((byte)0x09); // Message length
-				writer.Write((byte)0x50); // Burst data
+				writer.Write((byte)AntMessageID.BurstData); // Burst data
 				writer.Write((byte)(sequenceNumber | _linkChannel));
 				writer.Write((uint)0); // Reserved
-				writer.Write((uint)dataOffset);
-				data2 = ((MemoryStream)writer.BaseStream).ToArray();
-				_uploadRequest.Add(data2);
+				writer.Write(dataOffset);
+				_uploadRequest.Add(((MemoryStream)writer.BaseStream).ToArray());
 			}
 			Trace.WriteLine("UploadRequest: " + BitConverter.ToString(_uploadRequest[0]));
 			Trace.WriteLine("UploadRequest: " + BitConverter.ToString(_uploadRequest[1]));
@@ -432,7 +424,7 @@ namespace CalreVex.WaspClassLibrary.AntFS
 
 		private void UploadRequestResponse_PropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
-			if ((sender as UploadRequestResponse).Response == 0)
+			if ((sender as UploadRequestResponse).Response == UploadRequestResponse.UploadResponse.RequestOk)
 			{
 				State = AntFS.HostState.Uploading;
 				_msgHandler.Invoke(_ant, "UploadingData");
@@ -442,7 +434,7 @@ namespace CalreVex.WaspClassLibrary.AntFS
 				Task.Factory.StartNew(
 					() =>
 				{
-					SendBurstPackets(_file, true);
+					SendBurstPackets(_filePackets, true);
 				});
 			}
 			else
@@ -453,7 +445,7 @@ namespace CalreVex.WaspClassLibrary.AntFS
 
 		private void UploadDataResponse_PropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
-			if (uploadDataResponse.IsSuccessful == 0)
+			if (uploadDataResponse.Result == UploadDataResponse.DataResponse.Succeeded)
 			{
 				_msgHandler.Invoke(_ant, "UploadSucceeded");
 			}
@@ -473,7 +465,7 @@ namespace CalreVex.WaspClassLibrary.AntFS
 
 			// The header packet always uses sequence 0; later packets cycle 1, 2, 3, 1, … in bits
 			// 5-6, so the channel must stay below 0x20 or it overlaps the sequence bits.
-			var packet = new byte[] { 0x09, 0x50, (byte)((sequenceNumber << 5) | channel), 0x44, 0x0C, 0, 0, 0, 0, 0, 0 };
+			var packet = new byte[] { 0x09, (byte)AntMessageID.BurstData, (byte)((sequenceNumber << 5) | channel), (byte)AntFSID.CommandResponse, (byte)Command.UploadData, 0, 0, 0, 0, 0, 0 };
 			BitConverter.GetBytes(crcSeed).CopyTo(packet, 5);
 			BitConverter.GetBytes(dataOffset).CopyTo(packet, 7);
 			packetList.Add(packet);
@@ -485,7 +477,7 @@ namespace CalreVex.WaspClassLibrary.AntFS
 				using (BinaryWriter writer = new BinaryWriter(new MemoryStream()))
 				{
 					writer.Write((byte)0x09); // Message length
-					writer.Write((byte)0x50); // Burst data
+					writer.Write((byte)AntMessageID.BurstData); // Burst data
 					writer.Write((byte)((sequenceNumber << 5) | channel));
 					writer.Write(data.Skip(index * 8).Take(8).ToArray());
 					packetList.Add(((MemoryStream)writer.BaseStream).ToArray());
@@ -496,7 +488,7 @@ namespace CalreVex.WaspClassLibrary.AntFS
 			}
 			if (bytesRemaining != 0)
 			{
-				var buffer = new byte[] { 0x09, 0x50, (byte)((sequenceNumber << 5) | channel), 0, 0, 0, 0, 0, 0, 0, 0 };
+				var buffer = new byte[] { 0x09, (byte)AntMessageID.BurstData, (byte)((sequenceNumber << 5) | channel), 0, 0, 0, 0, 0, 0, 0, 0 };
 				data.Skip(data.Length - bytesRemaining).ToArray().CopyTo(buffer, 3);
 				packetList.Add(buffer);
 
@@ -507,12 +499,12 @@ namespace CalreVex.WaspClassLibrary.AntFS
 			// file gives 5 packets: header (seq 0), two full blocks (seq 1, 2), 4 bytes
 			// zero-padded (seq 3), then the closing packet with seq 1, so its third byte is 0xA0 |
 			// channel. An empty file gives only the header and the closing packet.
-			packetList.Add(new byte[] { 0x09, 0x50, (byte)(0x80 | (sequenceNumber << 5) | channel), 0, 0, 0, 0, 0, 0, 0, 0 });
+			packetList.Add(new byte[] { 0x09, (byte)AntMessageID.BurstData, (byte)(0x80 | (sequenceNumber << 5) | channel), 0, 0, 0, 0, 0, 0, 0, 0 });
 
 			return packetList;
 		}
 
-		private int _fileSize;
+		private int _packetCount;
 		private double _packetsUploaded;
 		private bool cancellationPending;
 
@@ -546,10 +538,10 @@ namespace CalreVex.WaspClassLibrary.AntFS
 							{
 								_packetsUploaded++;
 								// _packetsUploaded is a double, so the division is not truncated.
-								// _fileSize also counts the header and closing packets, so 50 of
+								// _packetCount also counts the header and closing packets, so 50 of
 								// 200 packets reports 25.0 and 100.0 is reached only after the
 								// closing packet.
-								_progressHandler?.Report(_packetsUploaded / _fileSize * 100.0);
+								_progressHandler?.Report(_packetsUploaded / _packetCount * 100.0);
 							}
 						}
 					}

@@ -11,11 +11,11 @@ namespace CalreVex.WaspClassLibrary.AntFS {
 
         public enum DataResponse { Succeeded, Failed, Unknown };
 
-        public DataResponse IsSuccessful {
+        public DataResponse Result {
             get { return status; }
             private set {
                 status = value;
-                OnPropertyChanged(nameof(IsSuccessful));
+                OnPropertyChanged(nameof(Result));
             }
         }
 
@@ -27,7 +27,7 @@ namespace CalreVex.WaspClassLibrary.AntFS {
         public void Parse(byte[] packet) {
             // Byte 2 maps 0 to Succeeded, 1 to Failed and 2 to Unknown. PropertyChanged fires on
             // every Parse, even when the value does not change.
-            IsSuccessful = (DataResponse)packet[2];
+            Result = (DataResponse)packet[2];
         }
     }
 }
