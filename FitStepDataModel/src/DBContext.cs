@@ -243,8 +243,7 @@ namespace FitStepDataModel
 
         public Student createStudent(String firstName, string lastName, NaturalSortString studentNumber, GenderType gender)
         {
-            Student student = new Student(mConnection, firstName, lastName, gender, studentNumber);
-            return student;
+            return new Student(mConnection, firstName, lastName, gender, studentNumber);
         }
 
         /// <summary>
@@ -272,8 +271,7 @@ namespace FitStepDataModel
 
         public Workout createWorkout(Roster roster, Workout.WorkoutData data)
         {
-            Workout workout = new Workout(mConnection, roster, data);
-            return workout;
+            return new Workout(mConnection, roster, data);
         }
 
         /// <summary>
@@ -525,10 +523,9 @@ namespace FitStepDataModel
             if (peClass == null)
                 return null;
 
-            Roster roster = (from Roster r in peClass.RosterList
-                             where r.RosterId == map.RosterId
-                             select r).FirstOrDefault();
-            return roster;
+            return (from Roster r in peClass.RosterList
+                    where r.RosterId == map.RosterId
+                    select r).FirstOrDefault();
         }
     }
 }

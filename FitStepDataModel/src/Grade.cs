@@ -153,10 +153,10 @@ namespace FitStepDataModel
         {
             if (PeClasses.Contains(peClass))
             {
-                Boolean ret = peClass.remove();
-                if (ret || !mShowInactive)
+                Boolean deleted = peClass.remove();
+                if (deleted || !mShowInactive)
                     mPrivateClasses.Remove(peClass);
-                return ret;
+                return deleted;
             }
             return false;
         }
@@ -164,14 +164,14 @@ namespace FitStepDataModel
         internal void addPeClass(PeClass peClass)
         {
             // Forces the load so mPrivateClasses is not null.
-            var x = PeClasses;
+            _ = PeClasses;
             if (!mPrivateClasses.Contains(peClass))
                 mPrivateClasses.Add(peClass);
         }
 
         internal void removeFromClassList(PeClass peClass)
         {
-            var x = PeClasses;
+            _ = PeClasses;
             mPrivateClasses.Remove(peClass);
         }
 

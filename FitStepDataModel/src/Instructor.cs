@@ -172,10 +172,10 @@ namespace FitStepDataModel
         {
             if (Grades.Contains(grade))
             {
-                Boolean ret = grade.remove();
-                if (ret || !mShowInactive)
+                Boolean deleted = grade.remove();
+                if (deleted || !mShowInactive)
                     mPrivateGrades.Remove(grade);
-                return ret;
+                return deleted;
             }
             return false;
         }
@@ -187,14 +187,14 @@ namespace FitStepDataModel
         internal void addGrade(Grade grade)
         {
             // Forces the load so mPrivateGrades is not null.
-            var x = Grades;
+            _ = Grades;
             if (!mPrivateGrades.Contains(grade))
                 mPrivateGrades.Add(grade);
         }
 
         internal void removeFromGradeList(Grade grade)
         {
-            var x = Grades;
+            _ = Grades;
             mPrivateGrades.Remove(grade);
         }
 

@@ -222,7 +222,7 @@ namespace FitStepDataModel
                 {
                     // Copies the filtered entries first, because removing from the collection
                     // while enumerating it would throw.
-                    foreach (Roster roster in new List<Roster>(mPrivateRoster.Where(g => !g.IsActive)))
+                    foreach (Roster roster in new List<Roster>(mPrivateRoster.Where(r => !r.IsActive)))
                     {
                         mPrivateRoster.Remove(roster);
                     }
@@ -331,7 +331,7 @@ namespace FitStepDataModel
         /// </summary>
         private static PeClass getPeClass(SQLiteDataReader reader, SQLiteConnection conn, Grade grade, bool showInactive)
         {
-            PeClass peClass = new PeClass(conn, showInactive)
+            return new PeClass(conn, showInactive)
             {
                 mClassId = new Guid((byte[])reader["PeClassId"]),
                 mName = (String)reader["PeClassName"],
@@ -340,8 +340,6 @@ namespace FitStepDataModel
                 mIsActive = (bool)reader["Active"],
                 mGrade = new WeakReference(grade),
             };
-
-            return peClass;
         }
 #endregion
 

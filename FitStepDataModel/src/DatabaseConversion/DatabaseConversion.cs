@@ -113,79 +113,79 @@ namespace FitStepDataModel.DatabaseConversion
 
             // The split keeps each delimiter at the end of its piece, so "Smith, John" gives
             // "Smith," and "John". A trailing comma therefore marks the surname.
-            List<string> arr = (Regex.Split(s, "(?<=[., ])")).ToList();
+            List<string> words = (Regex.Split(s, "(?<=[., ])")).ToList();
 
             // Iterating backwards keeps indices valid while removing the empty or blank pieces the
             // split can leave.
-            for (int i = arr.Count - 1; i >= 0; i--)
+            for (int i = words.Count - 1; i >= 0; i--)
             {
-                if (arr[i].Trim() == "")
+                if (words[i].Trim() == "")
                 {
-                    arr.RemoveAt(i);
+                    words.RemoveAt(i);
                 }
             }
 
-            if (arr.Count > 0)
+            if (words.Count > 0)
             {
                 string[] prefices = { "mr", "mrs", "ms", "dr", "miss", "sir", "madam", "mayor", "president" };
-                string achk = arr.First().Replace(".", "").Replace(",", "").Trim().ToLower();
+                string firstWord = words.First().Replace(".", "").Replace(",", "").Trim().ToLower();
 
                 // Only the first piece is tested, so a title must lead the name to be split off.
-                if (prefices.Contains(achk))
+                if (prefices.Contains(firstWord))
                 {
-                    prefix = arr[0].Trim();
-                    arr.RemoveAt(0);
+                    prefix = words[0].Trim();
+                    words.RemoveAt(0);
                 }
             }
 
-            if (arr.Count > 0)
+            if (words.Count > 0)
             {
                 string[] suffices = { "jr", "sr", "i", "ii", "iii", "iv", "v", "vi", "vii", "viii", "ix", "x", "xi", "xii", "xiii", "xiv", "xv" };
-                string chk = arr.Last().Replace(".", "").Replace(",", "").Trim().ToLower();
+                string lastWord = words.Last().Replace(".", "").Replace(",", "").Trim().ToLower();
 
                 // The check ignores dots and commas but the stored suffix keeps its dot, so "Jr."
                 // stays "Jr.". A lone "V" or "X" counts as a suffix too.
-                if (suffices.Contains(chk))
+                if (suffices.Contains(lastWord))
                 {
-                    suffix = arr.Last().Replace(",", "").Trim();
-                    arr.RemoveAt(arr.Count - 1);
+                    suffix = words.Last().Replace(",", "").Trim();
+                    words.RemoveAt(words.Count - 1);
                 }
             }
 
-            if (arr.Count == 0) return;
+            if (words.Count == 0) return;
             // A single word is the first name, unless a title preceded it. "Dr. Smith" gives
             // prefix "Dr." and last "Smith".
-            if (arr.Count == 1)
+            if (words.Count == 1)
             {
                 if (prefix == "")
                 {
-                    first = arr.First().Replace(",", "").Trim();
+                    first = words.First().Replace(",", "").Trim();
                 }
                 else
                 {
-                    last = arr.First().Replace(",", "").Trim();
+                    last = words.First().Replace(",", "").Trim();
                 }
                 return;
             }
 
             // A comma after the first word means "Last, First ..." order. Every remaining word
             // then goes to first and middle stays empty.
-            if (arr.First().EndsWith(","))
+            if (words.First().EndsWith(","))
             {
-                last = arr.First().Replace(",", "").Trim();
-                for (int i = 1; i < arr.Count; i++)
+                last = words.First().Replace(",", "").Trim();
+                for (int i = 1; i < words.Count; i++)
                 {
-                    first += arr[i].Replace(",", "").Trim() + " ";
+                    first += words[i].Replace(",", "").Trim() + " ";
                 }
                 first = first.Trim();
             }
             else
             {
-                first = arr.First().Replace(",", "").Trim();
-                last = arr.Last().Replace(",", "").Trim();
-                for (int i = 1; i < arr.Count - 1; i++)
+                first = words.First().Replace(",", "").Trim();
+                last = words.Last().Replace(",", "").Trim();
+                for (int i = 1; i < words.Count - 1; i++)
                 {
-                    middle += arr[i].Replace(",", "").Trim() + " ";
+                    middle += words[i].Replace(",", "").Trim() + " ";
                 }
                 middle = middle.Trim();
             }

@@ -59,8 +59,7 @@ namespace FitStepDataModel.DatabaseSync {
             var command = new SQLiteCommand("SELECT Value FROM Parameters WHERE NAME ='Version'", mConnection);
             // ExecuteScalar returns null when there is no Version row, so Version is then sent as
             // null. A non-text Value makes the cast throw.
-            var result = (string)command.ExecuteScalar();
-            changes.Version = result;
+            changes.Version = (string)command.ExecuteScalar();
         }
 
         private void serializeStudents(DatabaseChanges changes, bool forceCreate) {
