@@ -208,16 +208,16 @@ namespace QuaviMex.Reports {
 		/// all of the classrooms into a master list (which could take a while if there are a large number of classes - but we only do this on 
 		/// changes to the selection model)
 		/// </summary>
-		/// <param name="mModel"></param>
+		/// <param name="selectionModel"></param>
 		/// <returns></returns>
-		private List<Roster> buildRoster(ISelectionModel mModel) {
+		private List<Roster> buildRoster(ISelectionModel selectionModel) {
 
 			//get the instructors
 			List<Instructor> instructors = new List<Instructor>();
 
 			// Grades from all selected instructors are added without a duplicate check, so a grade
 			// shared by two instructors appears twice and its classes and students are repeated.
-			foreach (Instructor instructor in mModel.SelectedInstructors) {
+			foreach (Instructor instructor in selectionModel.SelectedInstructors) {
 				instructors.Add(instructor);
 			}
 
@@ -230,7 +230,7 @@ namespace QuaviMex.Reports {
 				}
 			}
 
-			foreach (Grade grade in mModel.SelectedGrades) {
+			foreach (Grade grade in selectionModel.SelectedGrades) {
 				// Directly selected grades and classes are added only if their instructor or grade
 				// did not already bring them in.
 				if (!grades.Contains(grade)) {
@@ -247,7 +247,7 @@ namespace QuaviMex.Reports {
 				}
 			}
 
-			foreach (PeClass peClass in mModel.SelectedClasses) {
+			foreach (PeClass peClass in selectionModel.SelectedClasses) {
 				if (!classes.Contains(peClass)) {
 					classes.Add(peClass);
 				}
@@ -264,7 +264,7 @@ namespace QuaviMex.Reports {
 			}
 
 			//finally add any indivudual student selections:
-			foreach (Roster rosterListItem in mModel.SelectedRosters) {
+			foreach (Roster rosterListItem in selectionModel.SelectedRosters) {
 				// Individually picked students are skipped when a selected class already lists
 				// them; Contains compares by the entity's equality.
 				if (!roster.Contains(rosterListItem)) {

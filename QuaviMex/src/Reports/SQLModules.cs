@@ -175,8 +175,8 @@ namespace QuaviMex.Reports
         sb.Append(paramName);
         sb.Append(",");
 
-        SQLite.SQLiteParameter testId = new SQLite.SQLiteParameter(paramName, System.Data.DbType.Guid) { Value = id };
-        parameters.Add(testId);
+        SQLite.SQLiteParameter rosterParam = new SQLite.SQLiteParameter(paramName, System.Data.DbType.Guid) { Value = id };
+        parameters.Add(rosterParam);
         paramCount++;
       }
       // Drops the trailing comma left by the loop; if no ids were added the last character is "("

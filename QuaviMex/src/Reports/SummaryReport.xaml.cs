@@ -72,21 +72,21 @@ namespace QuaviMex.Reports
             var objectDataSource1 = new Telerik.Reporting.ObjectDataSource();
             objectDataSource1.DataSource = typeof(QuaviMex.Reports.TimeSummary);
 
-            Telerik.Reporting.Report S1 = new Telerik.Reporting.Report();
-            // Every string key used on S1.Items and S1.ReportParameters below must exist in
+            Telerik.Reporting.Report report = new Telerik.Reporting.Report();
+            // Every string key used on report.Items and report.ReportParameters below must exist in
             // SummaryLayout, or the lookup fails at print time.
-            S1 = new SummaryLayout();
+            report = new SummaryLayout();
 
             // Uses the grid's items rather than timeSummaryList, so the printed rows follow the
             // grid's current sorting and grouping.
-            S1.DataSource = rgvSummary.Items;
-            S1.ReportParameters["TimeSummary"].Value = sumTimeRange.ToString();
-            S1.ReportParameters["ShowStudentDetail"].Value = ckShowStudentDetail.IsChecked;
-            S1.ReportParameters["ShowStudentSummary"].Value = ckShowStudentSummary.IsChecked;
-            S1.ReportParameters["ShowPeClassSummary"].Value = ckShowPeClassSummary.IsChecked;
+            report.DataSource = rgvSummary.Items;
+            report.ReportParameters["TimeSummary"].Value = sumTimeRange.ToString();
+            report.ReportParameters["ShowStudentDetail"].Value = ckShowStudentDetail.IsChecked;
+            report.ReportParameters["ShowStudentSummary"].Value = ckShowStudentSummary.IsChecked;
+            report.ReportParameters["ShowPeClassSummary"].Value = ckShowPeClassSummary.IsChecked;
 
             InstanceReportSource source = new InstanceReportSource();
-            source.ReportDocument = S1;
+            source.ReportDocument = report;
 
             // Hide any columns that are unchecked
 
@@ -148,83 +148,83 @@ namespace QuaviMex.Reports
             // footer, class footer and report footer), or the layout's columns fall out of line.
             if (!pedNumberVisible)
             {
-                S1.Items["labelsGroupHeaderSection"].Items["pedNoCaptionTextBox"].Visible = false;
-                S1.Items["Detail"].Items["pedNoDataTextBox"].Visible = false;
-                S1.Items["StudentGroupFooterSection"].Items["studentPedNoDataTextBox"].Visible = false;
-                S1.Items["peClassGroupFooterSection"].Items["classPedNoDataTextBox"].Visible = false;
-                S1.Items["labelsGroupFooterSection"].Items["reportPedNoDataTextBox"].Visible = false;
+                report.Items["labelsGroupHeaderSection"].Items["pedNoCaptionTextBox"].Visible = false;
+                report.Items["Detail"].Items["pedNoDataTextBox"].Visible = false;
+                report.Items["StudentGroupFooterSection"].Items["studentPedNoDataTextBox"].Visible = false;
+                report.Items["peClassGroupFooterSection"].Items["classPedNoDataTextBox"].Visible = false;
+                report.Items["labelsGroupFooterSection"].Items["reportPedNoDataTextBox"].Visible = false;
             }
 
             if (!studentNumberVisible)
             {
-                S1.Items["labelsGroupHeaderSection"].Items["studentNoCaptionTextBox"].Visible = false;
-                S1.Items["Detail"].Items["studentNoDataTextBox"].Visible = false;
-                S1.Items["StudentGroupFooterSection"].Items["studentStudentNoDataTextBox"].Visible = false;
-                S1.Items["peClassGroupFooterSection"].Items["classStudentNoDataTextBox"].Visible = false;
-                S1.Items["labelsGroupFooterSection"].Items["reportStudentNoDataTextBox"].Visible = false;
+                report.Items["labelsGroupHeaderSection"].Items["studentNoCaptionTextBox"].Visible = false;
+                report.Items["Detail"].Items["studentNoDataTextBox"].Visible = false;
+                report.Items["StudentGroupFooterSection"].Items["studentStudentNoDataTextBox"].Visible = false;
+                report.Items["peClassGroupFooterSection"].Items["classStudentNoDataTextBox"].Visible = false;
+                report.Items["labelsGroupFooterSection"].Items["reportStudentNoDataTextBox"].Visible = false;
             }
 
             if (!activeTimeVisible)
             {
-                S1.Items["labelsGroupHeaderSection"].Items["activeTimeCaptionTextBox"].Visible = false;
-                S1.Items["Detail"].Items["activeTimeDataTextBox"].Visible = false;
-                S1.Items["StudentGroupFooterSection"].Items["studentActiveTimeDataTextBox"].Visible = false;
-                S1.Items["peClassGroupFooterSection"].Items["classActiveTimeDataTextBox"].Visible = false;
-                S1.Items["labelsGroupFooterSection"].Items["reportActiveTimeDataTextBox"].Visible = false;
+                report.Items["labelsGroupHeaderSection"].Items["activeTimeCaptionTextBox"].Visible = false;
+                report.Items["Detail"].Items["activeTimeDataTextBox"].Visible = false;
+                report.Items["StudentGroupFooterSection"].Items["studentActiveTimeDataTextBox"].Visible = false;
+                report.Items["peClassGroupFooterSection"].Items["classActiveTimeDataTextBox"].Visible = false;
+                report.Items["labelsGroupFooterSection"].Items["reportActiveTimeDataTextBox"].Visible = false;
             }
             if (!avgActiveTimeVisible)
             {
-                S1.Items["labelsGroupHeaderSection"].Items["avgActiveTimeCaptionTextBox"].Visible = false;
-                S1.Items["Detail"].Items["avgActiveTimeDataTextBox"].Visible = false;
-                S1.Items["StudentGroupFooterSection"].Items["studentAvgActiveTimeDataTextBox"].Visible = false;
-                S1.Items["peClassGroupFooterSection"].Items["classAvgActiveTimeDataTextBox"].Visible = false;
-                S1.Items["labelsGroupFooterSection"].Items["reportAvgActiveTimeDataTextBox"].Visible = false;
+                report.Items["labelsGroupHeaderSection"].Items["avgActiveTimeCaptionTextBox"].Visible = false;
+                report.Items["Detail"].Items["avgActiveTimeDataTextBox"].Visible = false;
+                report.Items["StudentGroupFooterSection"].Items["studentAvgActiveTimeDataTextBox"].Visible = false;
+                report.Items["peClassGroupFooterSection"].Items["classAvgActiveTimeDataTextBox"].Visible = false;
+                report.Items["labelsGroupFooterSection"].Items["reportAvgActiveTimeDataTextBox"].Visible = false;
             }
             if (!stepsVisible)
             {
-                S1.Items["labelsGroupHeaderSection"].Items["stepsCaptionTextBox"].Visible = false;
-                S1.Items["Detail"].Items["stepsDataTextBox"].Visible = false;
-                S1.Items["StudentGroupFooterSection"].Items["studentStepsDataTextBox"].Visible = false;
-                S1.Items["peClassGroupFooterSection"].Items["classStepsDataTextBox"].Visible = false;
-                S1.Items["labelsGroupFooterSection"].Items["reportStepsDataTextBox"].Visible = false;
+                report.Items["labelsGroupHeaderSection"].Items["stepsCaptionTextBox"].Visible = false;
+                report.Items["Detail"].Items["stepsDataTextBox"].Visible = false;
+                report.Items["StudentGroupFooterSection"].Items["studentStepsDataTextBox"].Visible = false;
+                report.Items["peClassGroupFooterSection"].Items["classStepsDataTextBox"].Visible = false;
+                report.Items["labelsGroupFooterSection"].Items["reportStepsDataTextBox"].Visible = false;
             }
             if (!avgStepsVisible)
             {
-                S1.Items["labelsGroupHeaderSection"].Items["avgStepsCaptionTextBox"].Visible = false;
-                S1.Items["Detail"].Items["avgStepsDataTextBox"].Visible = false;
-                S1.Items["StudentGroupFooterSection"].Items["studentAvgStepsDataTextBox"].Visible = false;
-                S1.Items["peClassGroupFooterSection"].Items["classAvgStepsDataTextBox"].Visible = false;
-                S1.Items["labelsGroupFooterSection"].Items["reportAvgStepsDataTextBox"].Visible = false;
+                report.Items["labelsGroupHeaderSection"].Items["avgStepsCaptionTextBox"].Visible = false;
+                report.Items["Detail"].Items["avgStepsDataTextBox"].Visible = false;
+                report.Items["StudentGroupFooterSection"].Items["studentAvgStepsDataTextBox"].Visible = false;
+                report.Items["peClassGroupFooterSection"].Items["classAvgStepsDataTextBox"].Visible = false;
+                report.Items["labelsGroupFooterSection"].Items["reportAvgStepsDataTextBox"].Visible = false;
             }
             if (!mvpaVisible)
             {
-                S1.Items["labelsGroupHeaderSection"].Items["mvpaCaptionTextBox"].Visible = false;
-                S1.Items["Detail"].Items["mvpaDataTextBox"].Visible = false;
-                S1.Items["StudentGroupFooterSection"].Items["studentMvpaDataTextBox"].Visible = false;
-                S1.Items["peClassGroupFooterSection"].Items["classMvpaDataTextBox"].Visible = false;
-                S1.Items["labelsGroupFooterSection"].Items["reportMvpaDataTextBox"].Visible = false;
+                report.Items["labelsGroupHeaderSection"].Items["mvpaCaptionTextBox"].Visible = false;
+                report.Items["Detail"].Items["mvpaDataTextBox"].Visible = false;
+                report.Items["StudentGroupFooterSection"].Items["studentMvpaDataTextBox"].Visible = false;
+                report.Items["peClassGroupFooterSection"].Items["classMvpaDataTextBox"].Visible = false;
+                report.Items["labelsGroupFooterSection"].Items["reportMvpaDataTextBox"].Visible = false;
             }
             if (!avgMvpaVisible)
             {
-                S1.Items["labelsGroupHeaderSection"].Items["avgMvpaCaptionTextBox"].Visible = false;
-                S1.Items["Detail"].Items["avgMvpaDataTextBox"].Visible = false;
-                S1.Items["StudentGroupFooterSection"].Items["studentAvgMvpaDataTextBox"].Visible = false;
-                S1.Items["peClassGroupFooterSection"].Items["classAvgMvpaDataTextBox"].Visible = false;
-                S1.Items["labelsGroupFooterSection"].Items["reportAvgMvpaDataTextBox"].Visible = false;
+                report.Items["labelsGroupHeaderSection"].Items["avgMvpaCaptionTextBox"].Visible = false;
+                report.Items["Detail"].Items["avgMvpaDataTextBox"].Visible = false;
+                report.Items["StudentGroupFooterSection"].Items["studentAvgMvpaDataTextBox"].Visible = false;
+                report.Items["peClassGroupFooterSection"].Items["classAvgMvpaDataTextBox"].Visible = false;
+                report.Items["labelsGroupFooterSection"].Items["reportAvgMvpaDataTextBox"].Visible = false;
             }
 
             // Hide any sections that are not selected in the print options
             if (!ckShowStudentDetail.IsChecked.Value)
             {
-                S1.Items["detail"].Visible = false;
+                report.Items["detail"].Visible = false;
             }
             if (!ckShowStudentSummary.IsChecked.Value)
             {
-                S1.Items["studentGroupFooterSection"].Visible = false;
+                report.Items["studentGroupFooterSection"].Visible = false;
             }
             if (!ckShowPeClassSummary.IsChecked.Value)
             {
-                S1.Items["peClassGroupFooterSection"].Visible = false;
+                report.Items["peClassGroupFooterSection"].Visible = false;
             }
 
             // Modal. The report is built from the state captured above, and later changes to the

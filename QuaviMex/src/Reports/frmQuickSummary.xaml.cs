@@ -473,10 +473,10 @@ namespace QuaviMex.Reports
     {
         public AvgOfAvgsStepsFunction()
         {
-            this.AggregationExpression = items => this.AvgAvg(items);
+            this.AggregationExpression = items => this.dayWeightedAverage(items);
         }
 
-        private int AvgAvg(IEnumerable<QuickSumData> source)
+        private int dayWeightedAverage(IEnumerable<QuickSumData> source)
         {
             // With no rows, or rows whose Days are all zero, totalDays is 0 and the average is
             // reported as 0.
@@ -485,8 +485,7 @@ namespace QuaviMex.Reports
             // Weights each row by its day count, so this is total steps over total days rather
             // than the mean of the per-row averages. Rows of 1000 steps over 1 day and 9000 over 3
             // days give 10000 / 4 = 2500, where averaging 1000 and 3000 would give 2000.
-            int avgOfAvgs = Convert.ToInt32(source.Sum(e => e.Steps) / totalDays);
-            return avgOfAvgs;
+            return Convert.ToInt32(source.Sum(e => e.Steps) / totalDays);
         }
     }
 
@@ -497,15 +496,14 @@ namespace QuaviMex.Reports
     {
         public AvgOfAvgsActiveTimeFunction()
         {
-            this.AggregationExpression = items => this.AvgAvg(items);
+            this.AggregationExpression = items => this.dayWeightedAverage(items);
         }
 
-        private int AvgAvg(IEnumerable<QuickSumData> source)
+        private int dayWeightedAverage(IEnumerable<QuickSumData> source)
         {
             double totalDays = source.Sum(e => e.Days);
             if (totalDays == 0) return 0;
-            int avgOfAvgs = Convert.ToInt32(source.Sum(e => e.ActiveTime) / totalDays);
-            return avgOfAvgs;
+            return Convert.ToInt32(source.Sum(e => e.ActiveTime) / totalDays);
         }
     }
 
@@ -516,15 +514,14 @@ namespace QuaviMex.Reports
     {
         public AvgOfAvgsMVPAFunction()
         {
-            this.AggregationExpression = items => this.AvgAvg(items);
+            this.AggregationExpression = items => this.dayWeightedAverage(items);
         }
 
-        private int AvgAvg(IEnumerable<QuickSumData> source)
+        private int dayWeightedAverage(IEnumerable<QuickSumData> source)
         {
             double totalDays = source.Sum(e => e.Days);
             if (totalDays == 0) return 0;
-            int avgOfAvgs = Convert.ToInt32(source.Sum(e => e.MVPA) / totalDays);
-            return avgOfAvgs;
+            return Convert.ToInt32(source.Sum(e => e.MVPA) / totalDays);
         }
     }
 }
