@@ -245,7 +245,7 @@ namespace QuaviMex.PedometerReader
             byte[] response;
             try
             {
-                response = processCommand(cmd, 8);
+                response = processCommand(cmd, REPORT_LENGTH);
             }
             catch (System.IO.IOException)
             {
@@ -265,7 +265,7 @@ namespace QuaviMex.PedometerReader
             //                                          CMD, GET,   REG,  LENGTH, DATA, RESV, RESV, RESV
             byte[] cmd = new byte[] { 0x05, 0x0c, 0xFA, 0x03, 0x00, 0x00, 0x00, 0x00 };
 
-            byte[] response = processCommand(cmd, 8);
+            byte[] response = processCommand(cmd, REPORT_LENGTH);
 
             // testCheckSum throws IOException on a mismatch instead of returning false, so callers
             // can see an exception here.
@@ -285,7 +285,7 @@ namespace QuaviMex.PedometerReader
             //                                          CMD, GET,   REG,  LENGTH, DATA, RESV, RESV, RESV
             byte[] cmd = new byte[] { 0x05, 0x0c, 0xF4, 0x03, 0x00, 0x00, 0x00, 0x00 };
 
-            byte[] response = processCommand(cmd, 8);
+            byte[] response = processCommand(cmd, REPORT_LENGTH);
 
             if (checkError(response, 0x05) && testCheckSum(response))
             {
@@ -302,7 +302,7 @@ namespace QuaviMex.PedometerReader
             //                                          CMD, GET,   REG,  LENGTH, DATA, RESV, RESV, RESV
             byte[] cmd = new byte[] { 0x05, 0x0c, 0xF2, 0x01, 0x00, 0x00, 0x00, 0x00 };
 
-            byte[] response = processCommand(cmd, 8);
+            byte[] response = processCommand(cmd, REPORT_LENGTH);
 
             if (checkError(response, 0x05) && testCheckSum(response))
             {
@@ -321,7 +321,7 @@ namespace QuaviMex.PedometerReader
             //                                          CMD, GET,   REG,  LENGTH, DATA, RESV, RESV, RESV
             byte[] cmd = new byte[] { 0x05, 0x0c, 0x3A, 0x03, 0x00, 0x00, 0x00, 0x00 };
 
-            byte[] response = processCommand(cmd, 8);
+            byte[] response = processCommand(cmd, REPORT_LENGTH);
 
             if (checkError(response, 0x05) && testCheckSum(response))
             {
@@ -346,16 +346,14 @@ namespace QuaviMex.PedometerReader
         // Caller is responsible for linkEnd
         public void requestAllData(USBPedometer pedometer, PedometerReadProgressDelegate progressDelegate, Roster destination)
         {
-            USBPedometer device = pedometer;
-
             // A null pedometer is only logged; no read-failed event is raised.
-            if (null == device)
+            if (null == pedometer)
             {
                 Logger.warn("Request all data called without valid pedometer");
                 return;
             }
 
-            getAllData(progressDelegate, device, destination);
+            getAllData(progressDelegate, pedometer, destination);
         }
 
         /// <summary>
@@ -379,7 +377,7 @@ namespace QuaviMex.PedometerReader
                 // an empty read when the 1000 ms timeout passes.
                 do
                 {
-                    response = read_data(8, 1000);
+                    response = read_data(REPORT_LENGTH, 1000);
 
                     foreach (byte b in response)
                         data.Add(b);
@@ -463,18 +461,18 @@ namespace QuaviMex.PedometerReader
         }
 
         // Maximum user ID is 199999
-        public bool setUserID(long deviceId)
+        public bool setUserID(long userId)
         {
             //                                          CMD, SET,   REG,  LENGTH, DATA, RESV, RESV, RESV
             byte[] cmd = new byte[] { 0x05, 0x0b, 0xF4, 0x10, 0x00, 0x30, 0x00, 0x00 };
 
             // Bytes 3 to 5 are overwritten with the number as three BCD pairs: 123456 becomes 0x12
             // 0x34 0x56, and 199999 starts with 0x19.
-            cmd[3] = bcdEncode((byte)(deviceId / 10000));
-            cmd[4] = bcdEncode((byte)(deviceId / 100 % 100));
-            cmd[5] = bcdEncode((byte)(deviceId % 100));
+            cmd[3] = bcdEncode((byte)(userId / 10000));
+            cmd[4] = bcdEncode((byte)(userId / 100 % 100));
+            cmd[5] = bcdEncode((byte)(userId % 100));
 
-            byte[] response = processCommand(cmd, 8);
+            byte[] response = processCommand(cmd, REPORT_LENGTH);
 
             if (checkError(response, 0x05) && testCheckSum(response))
             {
@@ -493,7 +491,7 @@ namespace QuaviMex.PedometerReader
             cmd[4] = bcdEncode((byte)time.Minute);
             cmd[5] = bcdEncode((byte)time.Second);
 
-            byte[] response = processCommand(cmd, 8);
+            byte[] response = processCommand(cmd, REPORT_LENGTH);
 
             if (checkError(response, 0x05) && testCheckSum(response))
             {
@@ -611,7 +609,7 @@ namespace QuaviMex.PedometerReader
                 if (writeCommand(cmd) < 0)
                     throw new PedometerWriteError("IsLinked failed");
 
-                byte[] response = read_data(8, 1000);
+                byte[] response = read_data(REPORT_LENGTH, 1000);
 
                 if (!checkError(response, 0x06))
                     return false;
@@ -637,13 +635,13 @@ namespace QuaviMex.PedometerReader
         {
             lock (mMutex)
             {
-                byte[] response = read_data(8, 1000);
+                byte[] response = read_data(REPORT_LENGTH, 1000);
                 if (response.Length > 0)
                     return checkError(response, 0x06);
 
                 byte[] cmd = new byte[] { 0x01, 0x01, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
             
-                response = processCommand(cmd, 8);
+                response = processCommand(cmd, REPORT_LENGTH);
             
                 return checkError(response, 0x06);
             }
@@ -849,8 +847,7 @@ namespace QuaviMex.PedometerReader
         // http://msdn.microsoft.com/en-us/library/ms803238.aspx
         private void onPowerModeChanged(object sender, Microsoft.Win32.PowerModeChangedEventArgs e)
         {
-            Microsoft.Win32.PowerModes powerState = e.Mode;
-            switch (powerState)
+            switch (e.Mode)
             {
                 case Microsoft.Win32.PowerModes.Suspend:
                     stop();

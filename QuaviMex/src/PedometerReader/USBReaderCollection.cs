@@ -153,8 +153,7 @@ namespace QuaviMex.PedometerReader
 
             lock (this)
             {
-                Microsoft.Win32.PowerModes powerState = e.Mode;
-                switch (powerState)
+                switch (e.Mode)
                 {
                     // Suspend stops and drops every reader, and timer ticks are ignored until
                     // resume.

@@ -46,7 +46,7 @@ namespace QuaviMex.Utilities
         /// The SSID of the network each wireless interface is connected to. Empty when nothing is
         /// connected, when the WLAN service is not running, or when the system has no wlanapi.dll.
         /// </summary>
-        public static List<string> getConnectedBSS()
+        public static List<string> getConnectedSsids()
         {
             List<string> ssids = new List<string>();
             IntPtr client = IntPtr.Zero;

@@ -198,7 +198,7 @@ namespace QuaviMex.ViewModels
         {
             get
             {
-                List<string> ssids = NativeWifi.getConnectedBSS();
+                List<string> ssids = NativeWifi.getConnectedSsids();
                 if (ssids.Count == 0)
                 {
                     return "Not connected to wireless network";

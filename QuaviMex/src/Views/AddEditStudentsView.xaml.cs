@@ -425,7 +425,7 @@ namespace QuaviMex.Views
 					((App)Application.Current).DBContext.findPedometerWithUserId(pedNumber);
 				// An unknown number is created on the fly only within 1 to 199999; outside that
 				// range the selection becomes null.
-				if (null == ped && pedNumber > 0 && pedNumber <= 199999)
+				if (null == ped && pedNumber > 0 && pedNumber <= PedometerReader.USBPedometer.MAX_PEDOMETER_NUMBER)
 				{
 					ped = ((App)Application.Current).DBContext.createPedometer(pedNumber, -1);
 				}
@@ -445,8 +445,8 @@ namespace QuaviMex.Views
 		    if (roster.Student.IsDuplicated)
 		    {
 		        var duplicateStudents = ((App) Application.Current).DBContext.findDuplicateStudents(roster.Student);
-                var enterRosterDialog = new ResolveDuplicateStudentDlg(roster.Student, duplicateStudents) { Owner = Window.GetWindow(this) };
-                enterRosterDialog.ShowDialog();
+                var resolveDuplicateDialog = new ResolveDuplicateStudentDlg(roster.Student, duplicateStudents) { Owner = Window.GetWindow(this) };
+                resolveDuplicateDialog.ShowDialog();
             }
 		}
 

@@ -147,7 +147,7 @@ namespace QuaviMex.Views
 		private PedometerReader.USBReaderCollection mReaders;
 		private PedometerReader.WASPReader mWasps;
 
-		#region GOP-47 variables & constants
+		#region STREAM pedometer ID change: fields
 
 		private Pedometer mClosestPedometer;
 
@@ -192,7 +192,7 @@ namespace QuaviMex.Views
 		public bool onPedometerEvent(object sender, USBPedometer pedometer)
 		{
 			var context = ((QuaviMex.App)System.Windows.Application.Current).DBContext;
-			var e = (USBReader)sender;
+			var reader = (USBReader)sender;
 
 			long pedID = pedometer.UserId;
 			long pedDID = pedometer.DeviceId;
@@ -229,7 +229,7 @@ namespace QuaviMex.Views
 							updateCurrentNumber(pedometer.UserId);
 							updateStatus(String.Format("Pedometer number {0} already updated", pedometer.UserId));
 						}
-						else if (e.setUserID(newid))
+						else if (reader.setUserID(newid))
 						{
 							// The device is recorded only after setUserID succeeds, so a failed
 							// write can be retried on the next insertion.
@@ -286,7 +286,7 @@ namespace QuaviMex.Views
 				}
 				// The link is ended whichever branch ran. Only an IOException skips this step, and
 				// then the method returns false.
-				e.linkEnd(false);
+				reader.linkEnd(false);
 			}
 			catch (System.IO.IOException)
 			{
@@ -325,7 +325,7 @@ namespace QuaviMex.Views
 		}
 
 
-		#region GOP-47 Methods
+		#region STREAM pedometer ID change: handlers
 
 		private void onStreamPedometerCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
 		{
@@ -757,7 +757,7 @@ namespace QuaviMex.Views
 		{
 			// The next number wraps back to 1 after 199999, so 42 gives 43 and 199999 gives 1.
 			// This upper bound must match the one in ValidatePedometerNumber.
-			return mModel.NewNumber + 1 > 199999 ? 1 : mModel.NewNumber + 1;
+			return mModel.NewNumber + 1 > USBPedometer.MAX_PEDOMETER_NUMBER ? 1 : mModel.NewNumber + 1;
 		}
 
 		private void StreamStatus_Loaded(object sender, RoutedEventArgs e)
@@ -777,13 +777,13 @@ namespace QuaviMex.Views
 		{
 			if (DesignerProperties.GetIsInDesignMode(this))
 				return;
-			var streamStatus = sender as TextBlock;
-			streamStatus.Inlines.Clear();
-			streamStatus.Inlines.Add(new Bold(new Run("FITstep PRO™ - ")));
+			var proReaderStatus = sender as TextBlock;
+			proReaderStatus.Inlines.Clear();
+			proReaderStatus.Inlines.Add(new Bold(new Run("FITstep PRO™ - ")));
 			if (mReaders.NumReaders == 0)
-			{ streamStatus.Inlines.Add(new Run(" USB reader not attached.")); }
+			{ proReaderStatus.Inlines.Add(new Run(" USB reader not attached.")); }
 			else
-			{ streamStatus.Inlines.Add(new Run(" Insert pedometer into USB reader until lights stop flashing.")); }
+			{ proReaderStatus.Inlines.Add(new Run(" Insert pedometer into USB reader until lights stop flashing.")); }
 		}
 	}
 
@@ -796,9 +796,9 @@ namespace QuaviMex.Views
 			{
 				// This range of 1 to 199999 must stay in step with getNextPedometerNumber, or the
 				// automatic next number could fail validation.
-				if (pedNo > 199999)
+				if (pedNo > USBPedometer.MAX_PEDOMETER_NUMBER)
 				{
-					return new ValidationResult(false, string.Format("Pedometer ID Must be less than {0}",199999));
+					return new ValidationResult(false, string.Format("Pedometer ID Must be less than {0}",USBPedometer.MAX_PEDOMETER_NUMBER));
 				}
 				else if (pedNo < 1)
 				{
