@@ -85,7 +85,7 @@ namespace QuaviMex.DatabaseConversion
                     mFilename = database.FilePath;
                     // Databases below version 31 are converted first and opened afterwards. Newer
                     // ones are opened directly.
-                    if (database.Version < 31)
+                    if (database.Version < DBContext.EXPECTED_VERSION)
                     {
                         result = convertDatabase(database.FilePath);
                     }

@@ -336,9 +336,7 @@ namespace QuaviMex.DatabaseSync
                     return SendResult.Fail;
                 }
 
-                HttpStatusCode statusCode = response.StatusCode;
-
-                switch (statusCode)
+                switch (response.StatusCode)
                 {
                     case HttpStatusCode.OK:
                         // Only a 200 clears the local modified flags. Every other outcome leaves

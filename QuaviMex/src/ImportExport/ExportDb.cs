@@ -123,14 +123,14 @@ namespace QuaviMex.ImportExport
         }
 
         /// <summary>
-        /// Writes one sheet named fileType. Headers go in row 1 and data starts in row 2, because
+        /// Writes one sheet named sheetName. Headers go in row 1 and data starts in row 2, because
         /// EPPlus cells are 1-based. On any exception this returns false, and the sheet keeps
         /// whatever rows were already written.
         /// </summary>
-        public static bool exportToWorksheet(ExcelPackage xlPackage, SQLiteConnection conn, SQLiteDataReader reader, String fileType)
+        public static bool exportToWorksheet(ExcelPackage xlPackage, SQLiteConnection conn, SQLiteDataReader reader, String sheetName)
         {
             bool retValue = true;
-            var ws = xlPackage.Workbook.Worksheets.Add(fileType);
+            var ws = xlPackage.Workbook.Worksheets.Add(sheetName);
             try
             {
                 List<String> headers = getFieldNames(reader);
@@ -440,14 +440,14 @@ namespace QuaviMex.ImportExport
             {
                 return;
             }
-            DeselectableMessageWindow midw = new DeselectableMessageWindow("The Excel export routine will create an Excel spreadsheet " +
+            DeselectableMessageWindow messageWindow = new DeselectableMessageWindow("The Excel export routine will create an Excel spreadsheet " +
                 "with workbooks for instructors, grades, classes, students, and workouts. This data can be used for historical purposes, for data analysis, " +
                 "or for another purpose you wish. However, you cannot use the spreadsheet created to import data back into FITstep.",
                 "Excel Export Message");
 
-            midw.ShowDialog();
+            messageWindow.ShowDialog();
 
-            if (midw.DontShowAgain)
+            if (messageWindow.DontShowAgain)
             {
                 Settings.Default.ShowExcelExportMessage = false;
                 Settings.Default.Save();

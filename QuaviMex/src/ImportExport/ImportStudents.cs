@@ -204,10 +204,10 @@ namespace QuaviMex.ImportExport
             }
 
             // Set the cell coordinates to the upper left corner of the spreadsheet data.
-            ExcelCellAddress excelCoord = worksheet.Dimension.Start;
+            ExcelCellAddress firstCell = worksheet.Dimension.Start;
 
             // Get the bottom-right coordinate of the spreadsheet.
-            ExcelCellAddress excelRowCount = worksheet.Dimension.End;
+            ExcelCellAddress lastCell = worksheet.Dimension.End;
 
             List<structStudent> returnStudents = new List<structStudent>();
             StringBuilder sbErrors = new StringBuilder();
@@ -215,26 +215,26 @@ namespace QuaviMex.ImportExport
             try
             {
                 // Start with the second row, since we don't want to import the headers themselves.
-                for (int currentRow = excelCoord.Row + 1; currentRow <= excelRowCount.Row; currentRow++)
+                for (int currentRow = firstCell.Row + 1; currentRow <= lastCell.Row; currentRow++)
                 {
                     // On every iteration create a new structure of student data so that we don't
                     // accumulate garbage from row to row.
                     structStudent student = new structStudent();
 
                     // Get the row data
-                    string[] csvValues = new string[excelRowCount.Column + 1];
+                    string[] cellValues = new string[lastCell.Column + 1];
 
                     // Reads from column 1 even when the data starts further right, so headers[j]
-                    // and csvValues[j] stay aligned by column number.
-                    for (int j = 1; j < csvValues.Count(); j++)
+                    // and cellValues[j] stay aligned by column number.
+                    for (int j = 1; j < cellValues.Count(); j++)
                     {
                         if (worksheet.Cells[currentRow, j].Value == null)
                         {
-                            csvValues[j] = string.Empty;
+                            cellValues[j] = string.Empty;
                         }
                         else
                         {
-                            csvValues[j] = worksheet.Cells[currentRow, j].Value.ToString();
+                            cellValues[j] = worksheet.Cells[currentRow, j].Value.ToString();
                         }
                     }
 
@@ -249,7 +249,7 @@ namespace QuaviMex.ImportExport
                     bool anyDataFound = false;
                     // headers is indexed by the same 1-based column number; columns with
                     // unrecognized headers are null and ignored.
-                    for (int j = excelCoord.Column; j <= excelRowCount.Column; j++)
+                    for (int j = firstCell.Column; j <= lastCell.Column; j++)
                     {
                         if (headers[j] != null)
                         {
@@ -262,7 +262,7 @@ namespace QuaviMex.ImportExport
                                     // The name is only taken when both parts are non-empty, so a
                                     // single-word full name leaves the row with no name unless
                                     // another column supplies data.
-                                    NameParser.ParseNameSimple(csvValues[j].Trim(), out nameParts[0], out nameParts[1]);
+                                    NameParser.ParseNameSimple(cellValues[j].Trim(), out nameParts[0], out nameParts[1]);
                                     if (! string.IsNullOrEmpty(nameParts[0]) && ! string.IsNullOrEmpty(nameParts[1]))
                                     {
                                         anyDataFound = true;
@@ -273,7 +273,7 @@ namespace QuaviMex.ImportExport
 
                                 case ("FirstName"):
 
-                                    student.mFirstName = csvValues[j].Trim();
+                                    student.mFirstName = cellValues[j].Trim();
                                     if (!string.IsNullOrEmpty(student.mFirstName))
                                     {
                                         anyDataFound = true;
@@ -282,7 +282,7 @@ namespace QuaviMex.ImportExport
 
                                 case ("LastName"):
 
-                                    student.mLastName = csvValues[j].Trim();
+                                    student.mLastName = cellValues[j].Trim();
                                     if (!string.IsNullOrEmpty(student.mLastName))
                                     {
                                         anyDataFound = true;
@@ -293,7 +293,7 @@ namespace QuaviMex.ImportExport
 
                                     // TryParse sets mPedNumber to 0 on failure, so "abc" or an
                                     // empty cell counts as no pedometer.
-                                    int.TryParse(csvValues[j], out student.mPedNumber);
+                                    int.TryParse(cellValues[j], out student.mPedNumber);
                                     if (student.mPedNumber > 0)
                                     {
                                         anyDataFound = true;
@@ -302,7 +302,7 @@ namespace QuaviMex.ImportExport
 
                                 case ("StudentNumber"):
 
-                                    student.mStudentNumber = csvValues[j].Trim();
+                                    student.mStudentNumber = cellValues[j].Trim();
                                     if (!string.IsNullOrEmpty(student.mStudentNumber))
                                     {
                                         anyDataFound = true;
@@ -311,7 +311,7 @@ namespace QuaviMex.ImportExport
 
                                 case ("Gender"):
                                     {
-                                        string gender = csvValues[j].Trim().ToUpper();
+                                        string gender = cellValues[j].Trim().ToUpper();
                                         if (!string.IsNullOrEmpty(gender))
                                         {
                                             anyDataFound = true;
@@ -378,21 +378,21 @@ namespace QuaviMex.ImportExport
             }
 
             // Set the cell coordinates to the upper left corner of the spreadsheet data.
-            ExcelCellAddress excelCoord = worksheet.Dimension.Start;
+            ExcelCellAddress firstCell = worksheet.Dimension.Start;
 
             // Get the bottom-right coordinate of the spreadsheet.
-            ExcelCellAddress excelRowCount = worksheet.Dimension.End;
+            ExcelCellAddress lastCell = worksheet.Dimension.End;
 
             // Assign the first row of column headers.
-            int currentRow = excelCoord.Row;
+            int currentRow = firstCell.Row;
 
             // Sized and indexed by 1-based column number so it lines up with the row arrays in
             // getStudentDataFromExcel.
-            string[] headers = new string[excelRowCount.Column + 1];
+            string[] headers = new string[lastCell.Column + 1];
 
             // Look at each column, starting wherever we found the top-left corner of the
             // spreadsheet data.
-            for (int i = excelCoord.Column; i <= excelRowCount.Column; i++)
+            for (int i = firstCell.Column; i <= lastCell.Column; i++)
             {
                 object cellValue = worksheet.Cells[currentRow, i].Value;
 

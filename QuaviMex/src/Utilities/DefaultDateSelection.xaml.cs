@@ -12,18 +12,18 @@ namespace QuaviMex.Utilities
     public partial class DefaultDateSelection : Window,
                         IDataErrorInfo
     {
-        DefaultDateRange ddr;
+        DefaultDateRange mDateRange;
 
 
         public DefaultDateRange DDR
         {
             get
             {
-                return ddr;
+                return mDateRange;
             }
             set
             {
-                ddr = value;
+                mDateRange = value;
             }
         }
 
@@ -35,7 +35,7 @@ namespace QuaviMex.Utilities
         {
             InitializeComponent();
 
-            ddr = DefaultDateRange.Load();
+            mDateRange = DefaultDateRange.Load();
             setInitialValues();
         }
 
@@ -43,7 +43,7 @@ namespace QuaviMex.Utilities
         {
             // Only OK persists the edited range; Cancel closes without calling Save, so edits made
             // through the event handlers are discarded.
-            ddr.Save();
+            mDateRange.Save();
             Close();
         }
 
@@ -54,26 +54,26 @@ namespace QuaviMex.Utilities
 
         private void setInitialValues()
         {
-            if (ddr == null)
+            if (mDateRange == null)
             {
                 return;
             }
 
             // Casting the enum to an index assumes the combo box items are in the same order as
             // the RangeType values.
-            cbRangeType.SelectedIndex = (int)ddr.RangeType;
+            cbRangeType.SelectedIndex = (int)mDateRange.RangeType;
 
-            if(ddr.RangeType == RangeType.FixedStartDate )
+            if(mDateRange.RangeType == RangeType.FixedStartDate )
             {
-                dpFixedDate.SelectedDate = ddr.FixedStartDate;
+                dpFixedDate.SelectedDate = mDateRange.FixedStartDate;
             }
 
-            if (ddr.RangeType == RangeType.CustomRange )
+            if (mDateRange.RangeType == RangeType.CustomRange )
             {
                 // Same ordering assumption as above, for DateRangeUnit against the time unit combo
                 // box.
-                cbTimeUnit.SelectedIndex = (int)ddr.RangeUnit;
-                nudDateUnitValue.Value = ddr.RangeValue;
+                cbTimeUnit.SelectedIndex = (int)mDateRange.RangeUnit;
+                nudDateUnitValue.Value = mDateRange.RangeValue;
             }
             
         }
@@ -84,13 +84,13 @@ namespace QuaviMex.Utilities
         /// </summary>
         private void cbRangeType_SelectionChanged(object sender, RoutedEventArgs e)
         {
-            ddr.RangeType = (RangeType)cbRangeType.SelectedValue;
+            mDateRange.RangeType = (RangeType)cbRangeType.SelectedValue;
 
             if ( (RangeType)cbRangeType.SelectedValue == RangeType.FixedStartDate )
             {
                 if(dpFixedDate.SelectedDate.HasValue)
                 {
-                    ddr.FixedStartDate = (DateTime)dpFixedDate.SelectedDate;
+                    mDateRange.FixedStartDate = (DateTime)dpFixedDate.SelectedDate;
                 }
 
                 this.tbFixedDate.Visibility = Visibility.Visible;
@@ -111,12 +111,12 @@ namespace QuaviMex.Utilities
             {
                 if(cbTimeUnit.SelectedValue != null )
                 {
-                    ddr.RangeUnit = (DateRangeUnit)cbTimeUnit.SelectedValue;
+                    mDateRange.RangeUnit = (DateRangeUnit)cbTimeUnit.SelectedValue;
                 }
 
                 if(nudDateUnitValue.Value != null )
                 {
-                    ddr.RangeValue = (int)nudDateUnitValue.Value;
+                    mDateRange.RangeValue = (int)nudDateUnitValue.Value;
                 }
 
                 tbDateUnit.Visibility = Visibility.Visible;
@@ -138,7 +138,7 @@ namespace QuaviMex.Utilities
         {
             // SelectedValue is cast without a null check here, unlike in
             // cbRangeType_SelectionChanged.
-            ddr.RangeUnit = (DateRangeUnit)cbTimeUnit.SelectedValue;
+            mDateRange.RangeUnit = (DateRangeUnit)cbTimeUnit.SelectedValue;
             switch ((DateRangeUnit)cbTimeUnit.SelectedValue)
             {
                 case DateRangeUnit.Days:
@@ -163,7 +163,7 @@ namespace QuaviMex.Utilities
         {
             if (nudDateUnitValue.Value.HasValue)
             {
-                ddr.RangeValue = (int)nudDateUnitValue.Value;
+                mDateRange.RangeValue = (int)nudDateUnitValue.Value;
             }
         }
 
@@ -171,7 +171,7 @@ namespace QuaviMex.Utilities
         {
             if (dpFixedDate.SelectedDate.HasValue)
             {
-                ddr.FixedStartDate = (DateTime)dpFixedDate.SelectedDate;
+                mDateRange.FixedStartDate = (DateTime)dpFixedDate.SelectedDate;
             }
         }
 

@@ -27,10 +27,7 @@ namespace QuaviMex.Utilities
         {
             // The value must be a non-null Enum; anything else throws on the cast or the field
             // lookup.
-            Enum myEnum = (Enum)value;
-            string description = GetEnumDescription(myEnum);
-
-            return description;
+            return GetEnumDescription((Enum)value);
         }
 
         /// <summary>

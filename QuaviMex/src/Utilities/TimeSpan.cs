@@ -30,8 +30,7 @@ namespace QuaviMex.Utilities
             var times = source.Select(selector);
             // Seeding with TimeSpan.Zero makes an empty source sum to zero; a total past
             // TimeSpan.MaxValue throws OverflowException.
-            TimeSpan sum = times.Aggregate(TimeSpan.Zero, (t1, t2) => t1 + t2);
-            return sum;
+            return times.Aggregate(TimeSpan.Zero, (t1, t2) => t1 + t2);
         }
     }
 }

@@ -531,7 +531,7 @@ namespace QuaviMex.ViewModels
                 Guid CurClassId = Guid.Empty;
                 StudentTotal studentTotal = null;
                 int numDays = 0;
-                List<DateTime> classDays = new List<DateTime>();
+                List<DateTime> studentDays = new List<DateTime>();
                 ClassTotal classTotal = null;
                 int totalClassDays = 0;
 
@@ -559,13 +559,13 @@ namespace QuaviMex.ViewModels
                         {
                             mData.Add(studentTotal);
                         }
-                        numDays = classDays.Distinct().Count();
+                        numDays = studentDays.Distinct().Count();
                         totalClassDays += numDays;
                         if (mShowIndividualAverages == true)
                         {
                             mData.Add(new StudentAverage(studentTotal, numDays));
                         }
-                        classDays.Clear();
+                        studentDays.Clear();
                         studentTotal = new StudentTotal(data);
                         CurStudentId = data.StudentId;
                     }
@@ -592,7 +592,7 @@ namespace QuaviMex.ViewModels
                     classTotal.add(data);
                     // Each workout date is recorded so a student with several workouts on one day
                     // counts that day once.
-                    classDays.Add(((DateTime)reader["ReadTime"]).Date);
+                    studentDays.Add(((DateTime)reader["ReadTime"]).Date);
 
                     if (data.ReadTime.CompareTo(studentTotal.ReadTime) > 0)
                     {
@@ -610,7 +610,7 @@ namespace QuaviMex.ViewModels
                 }
                 // Flush the last student and class, since no later id change triggers it. When
                 // there were no rows, numDays is 0 and this also avoids dividing by zero.
-                numDays = classDays.Distinct().Count();
+                numDays = studentDays.Distinct().Count();
                 totalClassDays += numDays;
                 if (numDays > 0)
                 {

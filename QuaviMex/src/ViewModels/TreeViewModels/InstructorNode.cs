@@ -28,7 +28,7 @@ namespace QuaviMex.ViewModels.TreeViewModels
 
             foreach (Grade g in mInstructor.Grades)
             {
-                new GradeNode(this, (Grade)g);
+                new GradeNode(this, g);
             }
             // The handler is attached after the initial nodes are built, so those nodes are never
             // created twice.

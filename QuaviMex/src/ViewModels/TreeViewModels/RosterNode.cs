@@ -118,11 +118,11 @@ namespace QuaviMex.ViewModels.TreeViewModels
 
             Roster affectedRoster = draggedNode.Roster;
 
-            PeClass fromClass = this.Roster.PeClass;
+            PeClass targetClass = this.Roster.PeClass;
 
             // The same student may already have a roster in the target class. In that case it is
             // reactivated for both Copy and Move, and nothing new is created.
-            Roster newRoster = fromClass.RosterList.FirstOrDefault(r => r.Student == affectedRoster.Student);
+            Roster newRoster = targetClass.RosterList.FirstOrDefault(r => r.Student == affectedRoster.Student);
             if (newRoster != null) // roster exists but has been deleted
             {
                 // reactivate
@@ -133,7 +133,7 @@ namespace QuaviMex.ViewModels.TreeViewModels
             {
                 if (action == Telerik.Windows.Controls.TreeView.DropAction.Copy)
                 {
-                    newRoster = fromClass.addStudent(affectedRoster.Student);
+                    newRoster = targetClass.addStudent(affectedRoster.Student);
                     // A DuplicatePedometerException is swallowed, so the copy still goes ahead.
                     try
                     {
@@ -146,7 +146,7 @@ namespace QuaviMex.ViewModels.TreeViewModels
                 }
                 else if (action == Telerik.Windows.Controls.TreeView.DropAction.Move)
                 {
-                    fromClass.moveRoster(affectedRoster);
+                    targetClass.moveRoster(affectedRoster);
                 }
             }
 
