@@ -552,7 +552,7 @@ namespace QuaviMex.ViewModels
                     }
 
                     //check if we are still seeing the same student data
-                    if (CurStudentId != data.StudentId)
+                    if (CurStudentId != data.StudentId || CurClassId != data.ClassId)
                     {
                         //we are not so time to add the summary info and create new summary objects
                         if (mShowIndividualTotals == true)
