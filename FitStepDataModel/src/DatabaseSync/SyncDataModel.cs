@@ -237,11 +237,12 @@ namespace FitStepDataModel.DatabaseSync {
 
         private void clearModifiedStudents() {
             // Clears the flag on every student rostered in any of this instructor's classes, not
-            // only the ones sent. It also clears students the select skipped, and a student in
-            // another instructor's class as well, so their pending changes are lost. Call this
-            // only after the stream write has succeeded.
+            // only the ones sent. It also clears students the select skipped. A student also in
+            // another instructor's class keeps the flag, so that instructor's sync still sends the
+            // change. Call this only after the stream write has succeeded.
             var command = new SQLiteCommand("UPDATE Student SET Modified = 0 WHERE StudentId IN (SELECT Roster.StudentId FROM " +
-                "Roster INNER JOIN PeClass ON Roster.PeClassId = PeClass.PeClassId INNER JOIN Grade ON PeClass.GradeId = Grade.GradeId WHERE Grade.InstructorId = @instructorId)", mConnection);
+                "Roster INNER JOIN PeClass ON Roster.PeClassId = PeClass.PeClassId INNER JOIN Grade ON PeClass.GradeId = Grade.GradeId WHERE Grade.InstructorId = @instructorId)" +
+                " AND StudentId NOT IN (SELECT Roster.StudentId FROM Roster INNER JOIN PeClass ON Roster.PeClassId = PeClass.PeClassId INNER JOIN Grade ON PeClass.GradeId = Grade.GradeId WHERE Grade.InstructorId <> @instructorId)", mConnection);
 
             command.Parameters.Add("@instructorId", DbType.Guid).Value = mInstructor.InstructorId;
 
