@@ -604,7 +604,7 @@ namespace QuaviMex.ViewModels.TreeViewModels
             set 
             {
                 selectInstructor(value);
-                PropertyChanged(this, new PropertyChangedEventArgs("SelectedInstructor"));
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("SelectedInstructor"));
             }
         }
 
@@ -614,7 +614,7 @@ namespace QuaviMex.ViewModels.TreeViewModels
             set 
             { 
                 selectGrade(value);
-                PropertyChanged(this, new PropertyChangedEventArgs("SelectedGrade"));
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("SelectedGrade"));
             }
         }
 
@@ -624,7 +624,7 @@ namespace QuaviMex.ViewModels.TreeViewModels
             set 
             { 
                 selectClass(value);
-                PropertyChanged(this, new PropertyChangedEventArgs("SelectedClass"));
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("SelectedClass"));
             }
         }
 
@@ -634,7 +634,7 @@ namespace QuaviMex.ViewModels.TreeViewModels
             set 
             {
                 selectRoster(value);
-                PropertyChanged(this, new PropertyChangedEventArgs("SelectedRoster"));
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("SelectedRoster"));
             }
         }
 
@@ -649,7 +649,7 @@ namespace QuaviMex.ViewModels.TreeViewModels
             set
             {
                 mShowWorkoutStatus = value;
-                PropertyChanged(this, new PropertyChangedEventArgs("ShowWorkoutStatus"));
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("ShowWorkoutStatus"));
             }
         }
         #endregion // Properties
