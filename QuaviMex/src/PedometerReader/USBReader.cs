@@ -464,7 +464,7 @@ namespace QuaviMex.PedometerReader
         public bool setUserID(long userId)
         {
             //                                          CMD, SET,   REG,  LENGTH, DATA, RESV, RESV, RESV
-            byte[] cmd = new byte[] { 0x05, 0x0b, 0xF4, 0x10, 0x00, 0x30, 0x00, 0x00 };
+            byte[] cmd = new byte[] { 0x05, 0x0b, 0xFA, 0x10, 0x00, 0x30, 0x00, 0x00 };
 
             // Bytes 3 to 5 are overwritten with the number as three BCD pairs: 123456 becomes 0x12
             // 0x34 0x56, and 199999 starts with 0x19.
