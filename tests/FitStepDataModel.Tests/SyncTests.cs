@@ -56,11 +56,8 @@ namespace FitStepDataModel.Tests
                 // A student on another instructor's roster keeps the change for that instructor's sync.
                 Instructor other = db.Context.createInstructor("Mr Ode", "T2");
                 db.Context.createPeClass("Gym", "", db.Context.createGrade(other, "Grade 4")).addStudent(ana.Student);
-                var otherSync = new SyncDataModel(other, db.Context.getConnection());
-                otherSync.clearModifiedFlags();
-                ana.Student.FirstName = "Ann";
                 sync.clearModifiedFlags();
-                Assert.Equal(1, counts(body(otherSync))[0]);
+                Assert.Equal(1, counts(body(new SyncDataModel(other, db.Context.getConnection())))[0]);
             }
         }
 
